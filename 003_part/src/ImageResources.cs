@@ -1,0 +1,67 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), DebuggerNonUserCode]
+internal sealed class ImageResources {
+	internal static ResourceManager GetResourceManager() {
+		if (object.ReferenceEquals(ImageResources.resourceMan, null)) {
+			ResourceManager resourceManager = new ResourceManager(ResourceKeys.bw(396142948), typeof(ImageResources).Assembly);
+			ImageResources.resourceMan = resourceManager;
+		}
+		return ImageResources.resourceMan;
+	}
+
+	internal static CultureInfo GetResourceCulture() {
+		return ImageResources.resourceCulture;
+	}
+
+	internal static void SetResourceCulture(CultureInfo value) {
+		ImageResources.resourceCulture = value;
+	}
+
+	internal static Bitmap GetBitmap1() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396142995), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap2() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143015), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap3() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143030), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap4() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143044), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap5() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143083), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap6() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143076), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap GetBitmap7() {
+		object @object = ImageResources.GetResourceManager().GetObject(ResourceKeys.bw(396143113), ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	private static ResourceManager resourceMan;
+
+	private static CultureInfo resourceCulture;
+}
