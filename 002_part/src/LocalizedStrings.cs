@@ -1785,4 +1785,172 @@ internal sealed class LocalizedStrings {
         // bri can decode.
         return GetResourceManager().GetString(ResourceStrings.bri(2091610229), resourceCulture);
     }
+    
+    internal static string ayi() {
+        return GetResourceManager().GetString("ayi", resourceCulture);
+    }
+    
+    internal static string bac() {
+        return GetResourceManager().GetString("bac", resourceCulture);
+    }
+    
+    internal static string bam() {
+        return GetResourceManager().GetString("bam", resourceCulture);
+    }
+    
+    internal static string ban() {
+        return GetResourceManager().GetString("ban", resourceCulture);
+    }
+    
+    internal static string bfc() {
+        return GetResourceManager().GetString("bfc", resourceCulture);
+    }
+    
+    internal static string bfd() {
+        return GetResourceManager().GetString("bfd", resourceCulture);
+    }
+    
+    internal static string bfj() {
+        return GetResourceManager().GetString("bfj", resourceCulture);
+    }
+    
+    internal static string bfk() {
+        return GetResourceManager().GetString("bfk", resourceCulture);
+    }
+    
+    internal static string bgp() {
+        return GetResourceManager().GetString("bgp", resourceCulture);
+    }
+    
+    internal static string bgs() {
+        return GetResourceManager().GetString("bgs", resourceCulture);
+    }
+    
+    internal static string bgt() {
+        return GetResourceManager().GetString("bgt", resourceCulture);
+    }
+    
+    internal static string bgu() {
+        return GetResourceManager().GetString("bgu", resourceCulture);
+    }
+    
+    internal static string bgv() {
+        return GetResourceManager().GetString("bgv", resourceCulture);
+    }
+    
+    internal static string bgw() {
+        return GetResourceManager().GetString("bgw", resourceCulture);
+    }
+    
+    internal static string bgx() {
+        return GetResourceManager().GetString("bgx", resourceCulture);
+    }
+    
+    internal static string bgy() {
+        return GetResourceManager().GetString("bgy", resourceCulture);
+    }
+    
+    internal static string bin() {
+        return GetResourceManager().GetString("bin", resourceCulture);
+    }
+    
+    internal static string bio() {
+        return GetResourceManager().GetString("bio", resourceCulture);
+    }
+    
+    internal static string bip() {
+        return GetResourceManager().GetString("bip", resourceCulture);
+    }
+    
+    internal static string biq() {
+        return GetResourceManager().GetString("biq", resourceCulture);
+    }
+    
+    internal static string bir() {
+        return GetResourceManager().GetString("bir", resourceCulture);
+    }
+    
+    internal static string bis() {
+        return GetResourceManager().GetString("bis", resourceCulture);
+    }
+    
+    internal static string bit() {
+        return GetResourceManager().GetString("bit", resourceCulture);
+    }
+    
+    internal static string biu() {
+        return GetResourceManager().GetString("biu", resourceCulture);
+    }
+    
+    internal static string biv() {
+        return GetResourceManager().GetString("biv", resourceCulture);
+    }
+    
+    internal static string bix() {
+        return GetResourceManager().GetString("bix", resourceCulture);
+    }
+    
+    internal static string biz() {
+        return GetResourceManager().GetString("biz", resourceCulture);
+    }
+    
+    internal static string bja() {
+        return GetResourceManager().GetString("bja", resourceCulture);
+    }
+    
+    internal static string GetRegistryScanName() {
+        return GetResourceManager().GetString("GetRegistryScanName", resourceCulture);
+    }
+    
+    internal static string GetMissingReference() {
+        return GetResourceManager().GetString("GetMissingReference", resourceCulture);
+    }
+    
+    internal static string GetEmptyReference() {
+        return GetResourceManager().GetString("GetEmptyReference", resourceCulture);
+    }
+    
+    internal static string ScannerName() {
+        return GetResourceManager().GetString("ScannerName", resourceCulture);
+    }
+    
+    internal static string MissingAppId() {
+        return GetResourceManager().GetString("MissingAppId", resourceCulture);
+    }
+    
+    internal static string MissingFile() {
+        return GetResourceManager().GetString("MissingFile", resourceCulture);
+    }
+    
+    internal static string DefaultIconKeyFormat() {
+        return GetResourceManager().GetString("DefaultIconKeyFormat", resourceCulture);
+    }
+    
+    internal static string MissingInprocServer() {
+        return GetResourceManager().GetString("MissingInprocServer", resourceCulture);
+    }
+    
+    internal static string MissingLocalServer() {
+        return GetResourceManager().GetString("MissingLocalServer", resourceCulture);
+    }
+    
+    internal static string InvalidAppIdReference() {
+        return GetResourceManager().GetString("InvalidAppIdReference", resourceCulture);
+    }
+    
+    internal static string MissingProgId() {
+        return GetResourceManager().GetString("MissingProgId", resourceCulture);
+    }
+    
+    internal static string MissingClassId() {
+        return GetResourceManager().GetString("MissingClassId", resourceCulture);
+    }
+    
+    internal static string EmptyKey() {
+        return GetResourceManager().GetString("EmptyKey", resourceCulture);
+    }
+    
+    internal static string OrphanedFileExtension() {
+        return GetResourceManager().GetString("OrphanedFileExtension", resourceCulture);
+    }
 }

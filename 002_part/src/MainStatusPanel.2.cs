@@ -644,105 +644,105 @@ public sealed partial class MainStatusPanel : UserControl
                 // matching none is dropped.
                 if (ActiveSetupItems.ProfileTitle() == key)
                 {
-                    ActiveSetupItems.avq.bsk().Add(issue);
+                    ActiveSetupItems.Options.bsk().Add(issue);
                 }
                 else if (ModelItems.ProfileTitle() == key)
                 {
-                    ModelItems.avq.bsk().Add(issue);
+                    ModelItems.Options.bsk().Add(issue);
                 }
                 else if (SharedDLLsItems.ProfileTitle() == key)
                 {
-                    SharedDLLsItems.avq.bsk().Add(issue);
+                    SharedDLLsItems.Options.bsk().Add(issue);
                 }
                 else if (FileExtensionsItems.ProfileTitle() == key)
                 {
-                    FileExtensionsItems.avq.bsk().Add(issue);
+                    FileExtensionsItems.Options.bsk().Add(issue);
                 }
                 else if (FontsItems.ProfileTitle() == key)
                 {
-                    FontsItems.avq.bsk().Add(issue);
+                    FontsItems.Options.bsk().Add(issue);
                 }
                 else if (UnusedRegistryItems.ProfileTitle() == key)
                 {
-                    UnusedRegistryItems.avq.bsk().Add(issue);
+                    UnusedRegistryItems.Options.bsk().Add(issue);
                 }
                 else if (MuiCacheItems.ProfileTitle() == key)
                 {
-                    MuiCacheItems.avq.bsk().Add(issue);
+                    MuiCacheItems.Options.bsk().Add(issue);
                 }
                 else if (StartupProgramsItems.ProfileTitle() == key)
                 {
-                    StartupProgramsItems.avq.bsk().Add(issue);
+                    StartupProgramsItems.Options.bsk().Add(issue);
                 }
                 else if (ReinstactionItems.ProfileTitle() == key)
                 {
-                    ReinstactionItems.avq.bsk().Add(issue);
+                    ReinstactionItems.Options.bsk().Add(issue);
                 }
                 else if (JunkToolsItems.ProfileTitle() == key)
                 {
-                    JunkToolsItems.avq.bsk().Add(issue);
+                    JunkToolsItems.Options.bsk().Add(issue);
                 }
                 else if (InvalidHelpFileItems.ProfileTitle() == key)
                 {
-                    InvalidHelpFileItems.avq.bsk().Add(issue);
+                    InvalidHelpFileItems.Options.bsk().Add(issue);
                 }
             }
 
             // Empty categories are left out. The order of the ddt calls sets the tree order, so
             // UnusedRegistryItems goes last even though it is created sixth.
-            if (ActiveSetupItems.avq.bsk().Count > 0)
+            if (ActiveSetupItems.Options.bsk().Count > 0)
             {
-                total.ddt(ActiveSetupItems.avq);
+                total.ddt(ActiveSetupItems.Options);
             }
 
-            if (ModelItems.avq.bsk().Count > 0)
+            if (ModelItems.Options.bsk().Count > 0)
             {
-                total.ddt(ModelItems.avq);
+                total.ddt(ModelItems.Options);
             }
 
-            if (SharedDLLsItems.avq.bsk().Count > 0)
+            if (SharedDLLsItems.Options.bsk().Count > 0)
             {
-                total.ddt(SharedDLLsItems.avq);
+                total.ddt(SharedDLLsItems.Options);
             }
 
-            if (FileExtensionsItems.avq.bsk().Count > 0)
+            if (FileExtensionsItems.Options.bsk().Count > 0)
             {
-                total.ddt(FileExtensionsItems.avq);
+                total.ddt(FileExtensionsItems.Options);
             }
 
-            if (FontsItems.avq.bsk().Count > 0)
+            if (FontsItems.Options.bsk().Count > 0)
             {
-                total.ddt(FontsItems.avq);
+                total.ddt(FontsItems.Options);
             }
 
-            if (MuiCacheItems.avq.bsk().Count > 0)
+            if (MuiCacheItems.Options.bsk().Count > 0)
             {
-                total.ddt(MuiCacheItems.avq);
+                total.ddt(MuiCacheItems.Options);
             }
 
-            if (StartupProgramsItems.avq.bsk().Count > 0)
+            if (StartupProgramsItems.Options.bsk().Count > 0)
             {
-                total.ddt(StartupProgramsItems.avq);
+                total.ddt(StartupProgramsItems.Options);
             }
 
-            if (ReinstactionItems.avq.bsk().Count > 0)
+            if (ReinstactionItems.Options.bsk().Count > 0)
             {
-                total.ddt(ReinstactionItems.avq);
+                total.ddt(ReinstactionItems.Options);
             }
 
-            if (JunkToolsItems.avq.bsk().Count > 0)
+            if (JunkToolsItems.Options.bsk().Count > 0)
             {
-                total.ddt(JunkToolsItems.avq);
+                total.ddt(JunkToolsItems.Options);
             }
 
-            if (InvalidHelpFileItems.avq.bsk().Count > 0)
+            if (InvalidHelpFileItems.Options.bsk().Count > 0)
             {
-                total.ddt(InvalidHelpFileItems.avq);
+                total.ddt(InvalidHelpFileItems.Options);
             }
 
-            if (UnusedRegistryItems.avq.bsk().Count > 0)
+            if (UnusedRegistryItems.Options.bsk().Count > 0)
             {
-                total.ddt(UnusedRegistryItems.avq);
+                total.ddt(UnusedRegistryItems.Options);
             }
 
             foreach (OptionSet it in total)

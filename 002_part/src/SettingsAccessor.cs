@@ -400,12 +400,12 @@ using Setup;
         /// </summary>
         public static int CountTreeNodes(TreeModel model)
         {
-            ScanNode node = null;
+            OptionSet node = null;
             int total = 0;
-            foreach (ScanNode current in model.GetRoots())
+            foreach (OptionSet current in model.dtv())
             {
                 node = current;
-                total += node.GetEntries().Count;
+                total += node.bsk().Count;
             }
             return total;
         }

@@ -61,6 +61,81 @@ internal sealed class ImageResources {
 		return (Bitmap)@object;
 	}
 
+	internal static Bitmap ih() {
+		object @object = ImageResources.GetResourceManager().GetObject("ih", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap iz() {
+		object @object = ImageResources.GetResourceManager().GetObject("iz", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap jd() {
+		object @object = ImageResources.GetResourceManager().GetObject("jd", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap je() {
+		object @object = ImageResources.GetResourceManager().GetObject("je", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kf() {
+		object @object = ImageResources.GetResourceManager().GetObject("kf", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kg() {
+		object @object = ImageResources.GetResourceManager().GetObject("kg", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kh() {
+		object @object = ImageResources.GetResourceManager().GetObject("kh", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kn() {
+		object @object = ImageResources.GetResourceManager().GetObject("kn", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap ko() {
+		object @object = ImageResources.GetResourceManager().GetObject("ko", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kp() {
+		object @object = ImageResources.GetResourceManager().GetObject("kp", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap kq() {
+		object @object = ImageResources.GetResourceManager().GetObject("kq", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap li() {
+		object @object = ImageResources.GetResourceManager().GetObject("li", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap ll() {
+		object @object = ImageResources.GetResourceManager().GetObject("ll", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap lq() {
+		object @object = ImageResources.GetResourceManager().GetObject("lq", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
+	internal static Bitmap ls() {
+		object @object = ImageResources.GetResourceManager().GetObject("ls", ImageResources.resourceCulture);
+		return (Bitmap)@object;
+	}
+
 	private static ResourceManager resourceMan;
 
 	private static CultureInfo resourceCulture;

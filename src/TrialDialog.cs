@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+
+/// <summary>
+/// Shown at the start of a scan to an unregistered user still within the trial
+/// (MainStatusPanel.StartScanButton_Click): the issue count and one button per answer; continue
+/// goes on to the saved results in trial mode.
+/// </summary>
+public sealed class TrialDialog : KryptonForm
+{
+    public enum Response { activate, expired, buy, cont, cancel }
+
+    // Closing the window without a button answers cancel.
+    private Response answer = Response.cancel;
+    private readonly Response activateAnswer;
+
+    public TrialDialog(int errors, bool needsRenewal)
+    {
+        this.InitializeComponent();
+        // The caller treats activate and expired alike; a label that needs renewal answers expired.
+        activateAnswer = needsRenewal ? Response.expired : Response.activate;
+        errorCountLabel.Text = errors.ToString();
+        cancelButton.Text = LocalizedStrings.bgu();
+    }
+
+    public Response yj()
+    {
+        return answer;
+    }
+
+    void Answer(Response response)
+    {
+        answer = response;
+        this.DialogResult = response == Response.cancel ? DialogResult.Cancel : DialogResult.OK;
+    }
+
+    void ActivateButtonClick(object sender, EventArgs e) { Answer(activateAnswer); }
+    void BuyButtonClick(object sender, EventArgs e) { Answer(Response.buy); }
+    void ContinueButtonClick(object sender, EventArgs e) { Answer(Response.cont); }
+    void CancelButtonClick(object sender, EventArgs e) { Answer(Response.cancel); }
+
+    void InitializeComponent()
+    {
+        this.errorCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
+        this.activateButton = MessageDialog.MakeButton("activateButton", string.Empty, 12, 70, this.ActivateButtonClick);
+        this.buyButton = MessageDialog.MakeButton("buyButton", string.Empty, 124, 70, this.BuyButtonClick);
+        this.continueButton = MessageDialog.MakeButton("continueButton", string.Empty, 236, 70, this.ContinueButtonClick);
+        this.cancelButton = MessageDialog.MakeButton("cancelButton", string.Empty, 348, 70, this.CancelButtonClick);
+        this.SuspendLayout();
+        this.errorCountLabel.Location = new System.Drawing.Point(12, 12);
+        this.errorCountLabel.Name = "errorCountLabel";
+        this.errorCountLabel.Size = new System.Drawing.Size(442, 40);
+        this.errorCountLabel.StateCommon.TextColor = System.Drawing.Color.Black;
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
+        this.CancelButton = this.cancelButton;
+        this.ClientSize = new System.Drawing.Size(466, 117);
+        this.Controls.Add(this.cancelButton);
+        this.Controls.Add(this.continueButton);
+        this.Controls.Add(this.buyButton);
+        this.Controls.Add(this.activateButton);
+        this.Controls.Add(this.errorCountLabel);
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+        this.Name = "TrialDialog";
+        this.ShowInTaskbar = false;
+        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+        this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
+        this.StateCommon.Border.Rounding = 0;
+        this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
+        this.Text = Setup.LabelSetup.LabelName;
+        this.ResumeLayout(false);
+    }
+
+    private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel errorCountLabel;
+    private ComponentFactory.Krypton.Toolkit.KryptonButton activateButton;
+    private ComponentFactory.Krypton.Toolkit.KryptonButton buyButton;
+    private ComponentFactory.Krypton.Toolkit.KryptonButton continueButton;
+    private ComponentFactory.Krypton.Toolkit.KryptonButton cancelButton;
+}
