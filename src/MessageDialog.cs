@@ -23,9 +23,10 @@ public sealed class MessageDialog : KryptonForm
 
     /// <summary>
     /// One button of the four dialogs: named, placed, styled as NewItemDialog's buttons, with its
-    /// click handler.
+    /// click handler. Its text is hidden, so it shows its name as a placeholder until a caller
+    /// sets a LocalizedStrings text.
     /// </summary>
-    internal static KryptonButton MakeButton(string name, string text, int x, int y, EventHandler click)
+    internal static KryptonButton MakeButton(string name, int x, int y, EventHandler click)
     {
         var button = new KryptonButton();
         button.Location = new Point(x, y);
@@ -33,7 +34,7 @@ public sealed class MessageDialog : KryptonForm
         button.Size = new Size(106, 35);
         button.StateCommon.Back.ImageStyle = PaletteImageStyle.TileFlipXY;
         button.StateCommon.Content.ShortText.Color1 = Color.Black;
-        button.Text = text;
+        button.Text = name;
         button.Click += click;
         return button;
     }
@@ -41,7 +42,7 @@ public sealed class MessageDialog : KryptonForm
     void InitializeComponent()
     {
         this.messageLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-        this.okButton = MakeButton("okButton", string.Empty, 246, 130, this.OkButtonClick);
+        this.okButton = MakeButton("okButton", 246, 130, this.OkButtonClick);
         this.SuspendLayout();
         this.messageLabel.Location = new System.Drawing.Point(12, 12);
         this.messageLabel.Name = "messageLabel";

@@ -42,7 +42,7 @@ public sealed class PurchaseDialog : KryptonForm
     {
         this.keyTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
         this.refusalLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-        this.activateButton = MessageDialog.MakeButton("activateButton", string.Empty, 246, 50, this.ActivateButtonClick);
+        this.activateButton = MessageDialog.MakeButton("activateButton", 246, 50, this.ActivateButtonClick);
         this.SuspendLayout();
         this.keyTextBox.Location = new System.Drawing.Point(12, 20);
         this.keyTextBox.Name = "keyTextBox";

@@ -45,9 +45,9 @@ public sealed class RenewalPromptDialog : KryptonForm
     {
         this.errorCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
         this.messageLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-        this.activateButton = MessageDialog.MakeButton("activateButton", string.Empty, 22, 130, this.ActivateButtonClick);
-        this.buyButton = MessageDialog.MakeButton("buyButton", string.Empty, 134, 130, this.BuyButtonClick);
-        this.cancelButton = MessageDialog.MakeButton("cancelButton", string.Empty, 246, 130, this.CancelButtonClick);
+        this.activateButton = MessageDialog.MakeButton("activateButton", 22, 130, this.ActivateButtonClick);
+        this.buyButton = MessageDialog.MakeButton("buyButton", 134, 130, this.BuyButtonClick);
+        this.cancelButton = MessageDialog.MakeButton("cancelButton", 246, 130, this.CancelButtonClick);
         this.SuspendLayout();
         this.errorCountLabel.Location = new System.Drawing.Point(12, 12);
         this.errorCountLabel.Name = "errorCountLabel";

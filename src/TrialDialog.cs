@@ -44,10 +44,10 @@ public sealed class TrialDialog : KryptonForm
     void InitializeComponent()
     {
         this.errorCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-        this.activateButton = MessageDialog.MakeButton("activateButton", string.Empty, 12, 70, this.ActivateButtonClick);
-        this.buyButton = MessageDialog.MakeButton("buyButton", string.Empty, 124, 70, this.BuyButtonClick);
-        this.continueButton = MessageDialog.MakeButton("continueButton", string.Empty, 236, 70, this.ContinueButtonClick);
-        this.cancelButton = MessageDialog.MakeButton("cancelButton", string.Empty, 348, 70, this.CancelButtonClick);
+        this.activateButton = MessageDialog.MakeButton("activateButton", 12, 70, this.ActivateButtonClick);
+        this.buyButton = MessageDialog.MakeButton("buyButton", 124, 70, this.BuyButtonClick);
+        this.continueButton = MessageDialog.MakeButton("continueButton", 236, 70, this.ContinueButtonClick);
+        this.cancelButton = MessageDialog.MakeButton("cancelButton", 348, 70, this.CancelButtonClick);
         this.SuspendLayout();
         this.errorCountLabel.Location = new System.Drawing.Point(12, 12);
         this.errorCountLabel.Name = "errorCountLabel";

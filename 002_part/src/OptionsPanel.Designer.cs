@@ -260,14 +260,8 @@ public sealed partial class OptionsPanel
 		this.category7CheckBox3 = new KryptonCheckBox();
 		this.category7CheckBox4 = new KryptonCheckBox();
 		this.category7CheckBox5 = new KryptonCheckBox();
-		this.infoButton1 = new KryptonButton();
-		this.infoButton2 = new KryptonButton();
-		this.infoButton3 = new KryptonButton();
-		this.infoButton4 = new KryptonButton();
-		this.menuButton = new KryptonButton();
 		this.categoryMenu = new KryptonContextMenu();
 		this.exclusionListBox = new KryptonListBox();
-		this.addExclusionButton = new KryptonButton();
 		this.SuspendLayout();
 		// 
 		// categoryLabel1, categoryPanel1
@@ -316,17 +310,22 @@ public sealed partial class OptionsPanel
 		// 
 		// infoButton1-4, menuButton
 		// 
-		SetUpButton(this.infoButton1, "infoButton1", new Point(4, 4), new Size(28, 24), this.OnInfoButtonClick);
-		SetUpButton(this.infoButton2, "infoButton2", new Point(36, 4), new Size(28, 24), this.OnInfoButtonClick);
-		SetUpButton(this.infoButton3, "infoButton3", new Point(68, 4), new Size(28, 24), this.OnInfoButtonClick);
-		SetUpButton(this.infoButton4, "infoButton4", new Point(100, 4), new Size(28, 24), this.OnInfoButtonClick);
-		SetUpButton(this.menuButton, "menuButton", new Point(616, 4), new Size(28, 24), this.OnMenuButtonClick);
+		this.infoButton1 = MessageDialog.MakeButton("infoButton1", 4, 4, this.OnInfoButtonClick);
+		this.infoButton1.Size = new Size(28, 24);
+		this.infoButton2 = MessageDialog.MakeButton("infoButton2", 36, 4, this.OnInfoButtonClick);
+		this.infoButton2.Size = new Size(28, 24);
+		this.infoButton3 = MessageDialog.MakeButton("infoButton3", 68, 4, this.OnInfoButtonClick);
+		this.infoButton3.Size = new Size(28, 24);
+		this.infoButton4 = MessageDialog.MakeButton("infoButton4", 100, 4, this.OnInfoButtonClick);
+		this.infoButton4.Size = new Size(28, 24);
+		this.menuButton = MessageDialog.MakeButton("menuButton", 616, 4, this.OnMenuButtonClick);
+		this.menuButton.Size = new Size(28, 24);
 		// 
 		// categoryMenu
 		// 
-		this.categoryMenu.Items.Add(new KryptonContextMenuItem(string.Empty, this.OnSelectAllClick));
-		this.categoryMenu.Items.Add(new KryptonContextMenuItem(string.Empty, this.OnSelectNoneClick));
-		this.categoryMenu.Items.Add(new KryptonContextMenuItem(string.Empty, this.OnSelectRecommendedClick));
+		this.categoryMenu.Items.Add(new KryptonContextMenuItem("OnSelectAllClick", this.OnSelectAllClick));
+		this.categoryMenu.Items.Add(new KryptonContextMenuItem("OnSelectNoneClick", this.OnSelectNoneClick));
+		this.categoryMenu.Items.Add(new KryptonContextMenuItem("OnSelectRecommendedClick", this.OnSelectRecommendedClick));
 		this.components.Add(this.categoryMenu);
 		// 
 		// exclusionListBox, addExclusionButton
@@ -335,7 +334,8 @@ public sealed partial class OptionsPanel
 		this.exclusionListBox.Location = new Point(432, 264);
 		this.exclusionListBox.Name = "exclusionListBox";
 		this.exclusionListBox.Size = new Size(212, 200);
-		SetUpButton(this.addExclusionButton, "addExclusionButton", new Point(432, 470), new Size(106, 28), this.OnAddExclusionClick);
+		this.addExclusionButton = MessageDialog.MakeButton("addExclusionButton", 432, 470, this.OnAddExclusionClick);
+		this.addExclusionButton.Size = new Size(106, 28);
 		// 
 		// OptionsPanel
 		// 
@@ -406,15 +406,5 @@ public sealed partial class OptionsPanel
 			boxes[i].CheckedChanged += new EventHandler(this.OnOptionCheckedChanged);
 			panel.Controls.Add(boxes[i]);
 		}
-	}
-
-	private static void SetUpButton(KryptonButton button, string name, Point location, Size size, EventHandler click)
-	{
-		button.Location = location;
-		button.Name = name;
-		button.Size = size;
-		button.StateCommon.Back.ImageStyle = PaletteImageStyle.TileFlipXY;
-		button.StateCommon.Content.ShortText.Color1 = Color.Black;
-		button.Click += click;
 	}
 }

@@ -117,7 +117,8 @@ public class OptionsPanelTests : IDisposable
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != dialog && !(f.Controls.Contains(panel)));
+                // Under Mono the message box is a form nested in MessageBox.
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(MessageBox));
                 if (box == null) return;
                 timer.Stop();
                 refused = true;

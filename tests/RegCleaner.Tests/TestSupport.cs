@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -8,22 +9,36 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Runs test code on its own STA thread, as the program's UI runs, and answers the modal windows
-/// it opens.
+/// Runs test code on one long-lived STA thread, as the program's UI runs on one thread (Mono posts
+/// every BackgroundWorker callback to the first UI thread), and answers the modal windows it opens.
 /// </summary>
 internal static class Ui
 {
+    private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+    static Ui()
+    {
+        var thread = new Thread(() =>
+        {
+            foreach (Action action in Work.GetConsumingEnumerable())
+                action();
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
     public static void Run(Action action)
     {
         Exception failure = null;
-        var thread = new Thread(() =>
+        var done = new ManualResetEventSlim();
+        Work.Add(() =>
         {
             try { action(); }
             catch (Exception ex) { failure = ex; }
+            done.Set();
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        if (!thread.Join(TimeSpan.FromMinutes(2)))
+        if (!done.Wait(TimeSpan.FromMinutes(2)))
             throw new TimeoutException("UI code did not finish");
         if (failure != null)
             throw new Exception("UI code failed", failure);
