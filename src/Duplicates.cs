@@ -57,6 +57,7 @@ namespace RegCleaner
                 Scan(folderTextBox.Text);
         }
 
+        // The buttons' texts are hidden: each shows its name as a placeholder.
         void InitializeComponent()
         {
             this.folderTextBox = new TextBox();
@@ -67,16 +68,18 @@ namespace RegCleaner
 
             this.folderTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.folderTextBox.Location = new Point(12, 14);
-            this.folderTextBox.Size = new Size(450, 20);
+            this.folderTextBox.Size = new Size(350, 20);
             this.folderTextBox.TabIndex = 0;
             this.browseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.browseButton.Location = new Point(468, 12);
-            this.browseButton.Size = new Size(30, 23);
+            this.browseButton.Location = new Point(368, 12);
+            this.browseButton.Size = new Size(106, 23);
+            this.browseButton.Text = "browseButton";
             this.browseButton.TabIndex = 1;
             this.browseButton.Click += new EventHandler(this.BrowseButtonClick);
             this.startButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.startButton.Location = new Point(504, 12);
-            this.startButton.Size = new Size(84, 23);
+            this.startButton.Location = new Point(482, 12);
+            this.startButton.Size = new Size(106, 23);
+            this.startButton.Text = "startButton";
             this.startButton.TabIndex = 2;
             this.startButton.Click += new EventHandler(this.StartButtonClick);
             this.listMaster.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

@@ -39,29 +39,47 @@ public sealed class MessageDialog : KryptonForm
         return button;
     }
 
+    /// <summary>
+    /// A black text label of the four dialogs, named and placed.
+    /// </summary>
+    internal static KryptonWrapLabel MakeLabel(string name, int x, int y, int width, int height)
+    {
+        var label = new KryptonWrapLabel();
+        label.Location = new Point(x, y);
+        label.Name = name;
+        label.Size = new Size(width, height);
+        label.StateCommon.TextColor = Color.Black;
+        return label;
+    }
+
+    /// <summary>
+    /// The frame the four dialogs share, as NewItemDialog's: a fixed tool window centred on its
+    /// parent, captioned with the label's name.
+    /// </summary>
+    internal static void SetUpDialog(KryptonForm form, string name, Size clientSize)
+    {
+        form.AutoScaleDimensions = new SizeF(6F, 13F);
+        form.AutoScaleMode = AutoScaleMode.Font;
+        form.ClientSize = clientSize;
+        form.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+        form.Name = name;
+        form.ShowInTaskbar = false;
+        form.StartPosition = FormStartPosition.CenterParent;
+        form.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
+        form.StateCommon.Border.Rounding = 0;
+        form.StateCommon.Header.Content.ShortText.Color1 = Color.Black;
+        form.Text = Setup.LabelSetup.LabelName;
+    }
+
     void InitializeComponent()
     {
-        this.messageLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
         this.okButton = MakeButton("okButton", 246, 130, this.OkButtonClick);
         this.SuspendLayout();
-        this.messageLabel.Location = new System.Drawing.Point(12, 12);
-        this.messageLabel.Name = "messageLabel";
-        this.messageLabel.Size = new System.Drawing.Size(340, 105);
-        this.messageLabel.StateCommon.TextColor = System.Drawing.Color.Black;
+        this.messageLabel = MakeLabel("messageLabel", 12, 12, 340, 105);
         this.AcceptButton = this.okButton;
-        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
-        this.ClientSize = new System.Drawing.Size(365, 177);
         this.Controls.Add(this.okButton);
         this.Controls.Add(this.messageLabel);
-        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        this.Name = "MessageDialog";
-        this.ShowInTaskbar = false;
-        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
-        this.StateCommon.Border.Rounding = 0;
-        this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
-        this.Text = Setup.LabelSetup.LabelName;
+        SetUpDialog(this, "MessageDialog", new System.Drawing.Size(365, 177));
         this.ResumeLayout(false);
     }
 

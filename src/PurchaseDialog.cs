@@ -55,20 +55,10 @@ public sealed class PurchaseDialog : KryptonForm
         this.refusalLabel.Size = new System.Drawing.Size(35, 35);
         this.refusalLabel.Visible = false;
         this.AcceptButton = this.activateButton;
-        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
-        this.ClientSize = new System.Drawing.Size(365, 97);
         this.Controls.Add(this.activateButton);
         this.Controls.Add(this.refusalLabel);
         this.Controls.Add(this.keyTextBox);
-        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        this.Name = "PurchaseDialog";
-        this.ShowInTaskbar = false;
-        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
-        this.StateCommon.Border.Rounding = 0;
-        this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
-        this.Text = Setup.LabelSetup.LabelName;
+        MessageDialog.SetUpDialog(this, "PurchaseDialog", new System.Drawing.Size(365, 97));
         this.ResumeLayout(false);
     }
 

@@ -1,34 +1,28 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 /// <summary>
-/// The program's text button: a label that raises Click.
+/// The same text button as CancelLink, under the names MainStatusPanel's designer calls.
 /// </summary>
-public class ReminderButton : Label
+public class ReminderButton : CancelLink
 {
-    public ReminderButton()
-    {
-        Cursor = Cursors.Hand;
-    }
-
     public void me(bool value)
     {
-        TabStop = value;
+        dig(value);
     }
 
     public void mg(bool value)
     {
-        AutoSize = value;
+        dii(value);
     }
 
     public void mc(Color color)
     {
-        ForeColor = color;
+        die(color);
     }
 
     public void ly(EventHandler handler)
     {
-        Click += handler;
+        dia(handler);
     }
 }

@@ -43,37 +43,19 @@ public sealed class RenewalPromptDialog : KryptonForm
 
     void InitializeComponent()
     {
-        this.errorCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-        this.messageLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
         this.activateButton = MessageDialog.MakeButton("activateButton", 22, 130, this.ActivateButtonClick);
         this.buyButton = MessageDialog.MakeButton("buyButton", 134, 130, this.BuyButtonClick);
         this.cancelButton = MessageDialog.MakeButton("cancelButton", 246, 130, this.CancelButtonClick);
         this.SuspendLayout();
-        this.errorCountLabel.Location = new System.Drawing.Point(12, 12);
-        this.errorCountLabel.Name = "errorCountLabel";
-        this.errorCountLabel.Size = new System.Drawing.Size(340, 30);
-        this.errorCountLabel.StateCommon.TextColor = System.Drawing.Color.Black;
-        this.messageLabel.Location = new System.Drawing.Point(12, 50);
-        this.messageLabel.Name = "messageLabel";
-        this.messageLabel.Size = new System.Drawing.Size(340, 70);
-        this.messageLabel.StateCommon.TextColor = System.Drawing.Color.Black;
-        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        this.errorCountLabel = MessageDialog.MakeLabel("errorCountLabel", 12, 12, 340, 30);
+        this.messageLabel = MessageDialog.MakeLabel("messageLabel", 12, 50, 340, 70);
         this.CancelButton = this.cancelButton;
-        this.ClientSize = new System.Drawing.Size(365, 177);
         this.Controls.Add(this.cancelButton);
         this.Controls.Add(this.buyButton);
         this.Controls.Add(this.activateButton);
         this.Controls.Add(this.messageLabel);
         this.Controls.Add(this.errorCountLabel);
-        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        this.Name = "RenewalPromptDialog";
-        this.ShowInTaskbar = false;
-        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
-        this.StateCommon.Border.Rounding = 0;
-        this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
-        this.Text = Setup.LabelSetup.LabelName;
+        MessageDialog.SetUpDialog(this, "RenewalPromptDialog", new System.Drawing.Size(365, 177));
         this.ResumeLayout(false);
     }
 

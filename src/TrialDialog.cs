@@ -43,33 +43,19 @@ public sealed class TrialDialog : KryptonForm
 
     void InitializeComponent()
     {
-        this.errorCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
         this.activateButton = MessageDialog.MakeButton("activateButton", 12, 70, this.ActivateButtonClick);
         this.buyButton = MessageDialog.MakeButton("buyButton", 124, 70, this.BuyButtonClick);
         this.continueButton = MessageDialog.MakeButton("continueButton", 236, 70, this.ContinueButtonClick);
         this.cancelButton = MessageDialog.MakeButton("cancelButton", 348, 70, this.CancelButtonClick);
         this.SuspendLayout();
-        this.errorCountLabel.Location = new System.Drawing.Point(12, 12);
-        this.errorCountLabel.Name = "errorCountLabel";
-        this.errorCountLabel.Size = new System.Drawing.Size(442, 40);
-        this.errorCountLabel.StateCommon.TextColor = System.Drawing.Color.Black;
-        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        this.errorCountLabel = MessageDialog.MakeLabel("errorCountLabel", 12, 12, 442, 40);
         this.CancelButton = this.cancelButton;
-        this.ClientSize = new System.Drawing.Size(466, 117);
         this.Controls.Add(this.cancelButton);
         this.Controls.Add(this.continueButton);
         this.Controls.Add(this.buyButton);
         this.Controls.Add(this.activateButton);
         this.Controls.Add(this.errorCountLabel);
-        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        this.Name = "TrialDialog";
-        this.ShowInTaskbar = false;
-        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
-        this.StateCommon.Border.Rounding = 0;
-        this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
-        this.Text = Setup.LabelSetup.LabelName;
+        MessageDialog.SetUpDialog(this, "TrialDialog", new System.Drawing.Size(466, 117));
         this.ResumeLayout(false);
     }
 

@@ -168,7 +168,7 @@ public sealed partial class OptionsPanel
 	private void OnAddExclusionClick(object sender, EventArgs e)
 	{
 		NewItemDialog dialog = new NewItemDialog(this.exclusionListBox);
-		if (dialog.ShowDialog() == DialogResult.OK)
+		if (dialog.ShowDialog(this) == DialogResult.OK)
 		{
 			this.LoadExclusionList();
 		}
