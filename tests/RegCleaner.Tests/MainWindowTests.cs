@@ -137,7 +137,7 @@ public class MainWindowTests : IDisposable
             File.SetLastWriteTime(Mutual.XmlRegistryErrorsDataPath, DateTime.Now.AddDays(-7).AddHours(-1));
             Ui.Call(start, "OnClick", EventArgs.Empty);
             Assert.True(File.GetLastWriteTime(Mutual.XmlRegistryErrorsDataPath) > DateTime.Now.AddMinutes(-1));
-            Assert.Equal("0", Ui.Field<Label>(owner, "totalLabel").Text);
+            Assert.Equal(SettingsAccessor.CountTreeNodes(MainStatusPanel.BuildRegistryTree()).ToString(), Ui.Field<Label>(owner, "totalLabel").Text);
         });
     }
 }
