@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RegCleaner;
@@ -48,17 +47,12 @@ public class DialogTests : IDisposable
     private static void ClickStart(OwnerRecord owner)
     {
         Control start = owner.Controls.Find(ResourceStrings.bri(2091638235), true).Single();
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start, new object[] { EventArgs.Empty });
+        Ui.Call(start, "OnClick", EventArgs.Empty);
     }
 
     private static void Click(Form dialog, string button)
     {
         ((Button)dialog.Controls[button]).PerformClick();
-    }
-
-    private static object Field(object target, string name)
-    {
-        return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
     }
 
     [Fact]
@@ -92,8 +86,8 @@ public class DialogTests : IDisposable
                 ClickStart(owner);
 
                 Assert.Equal("1", count);
-                Assert.True((bool)Field(owner, "trialResults"));
-                TreeNode category = ((TreeView)Field(owner, "resultsView")).Nodes.Cast<TreeNode>().Single();
+                Assert.True(Ui.Field<bool>(owner, "trialResults"));
+                TreeNode category = Ui.Field<TreeView>(owner, "resultsView").Nodes.Cast<TreeNode>().Single();
                 Assert.StartsWith("text", category.Nodes.Cast<TreeNode>().Single().Text);
             }
         });

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using RegCleaner;
 using Xunit;
@@ -71,15 +70,14 @@ public class DuplicatesTests : IDisposable
             {
                 duplicates.Show();
                 var form = new DuplicateScanForm(files, new DsDuplicates(), 0, 0, duplicates.Size, duplicates);
-                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                var label = (Control)typeof(DuplicateScanForm).GetField("kryptonLabelComplete", flags).GetValue(form);
+                var label = Ui.Field<Control>(form, "kryptonLabelComplete");
                 int changes = 0;
                 // The worker updates this label on the UI thread before each file; at the second file
                 // (the first group, a1-a3, is complete) the cancel link is clicked.
                 label.TextChanged += (s, e) =>
                 {
                     if (++changes == 2)
-                        typeof(DuplicateScanForm).GetMethod("CancelLinkClick", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                        Ui.Call(form, "CancelLinkClick", null, EventArgs.Empty);
                 };
                 form.ShowDialog(duplicates);
                 var rows = Rows(form.GetResults());

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Xunit;
@@ -22,11 +21,6 @@ public class OptionsPanelTests : IDisposable
         SettingsAccessor.ClearExclusionList();
     }
 
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
     private static void Hosted(Action<OptionsPanel> test)
     {
         Ui.Run(() =>
@@ -45,15 +39,14 @@ public class OptionsPanelTests : IDisposable
     /// <summary>Right-clicks category label n, as the user opens the menu, and clicks menu item 0 (all), 1 (none) or 2 (recommended).</summary>
     private static void Choose(OptionsPanel panel, int category, int item)
     {
-        var label = Field<KryptonWrapLabel>(panel, "categoryLabel" + category);
-        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(label, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
-        Field<KryptonContextMenu>(panel, "categoryMenu").Items[item].PerformClick();
+        var label = Ui.Field<KryptonWrapLabel>(panel, "categoryLabel" + category);
+        Ui.Call(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0));
+        Ui.Field<KryptonContextMenu>(panel, "categoryMenu").Items[item].PerformClick();
     }
 
     private static KryptonCheckBox[] Boxes(OptionsPanel panel, int category, int count)
     {
-        return Enumerable.Range(1, count).Select(i => Field<KryptonCheckBox>(panel, "category" + category + "CheckBox" + i)).ToArray();
+        return Enumerable.Range(1, count).Select(i => Ui.Field<KryptonCheckBox>(panel, "category" + category + "CheckBox" + i)).ToArray();
     }
 
     /// <summary>Checked state, text colour and the image set and shown for that state.</summary>
@@ -113,7 +106,7 @@ public class OptionsPanelTests : IDisposable
         bool refused = false;
         Ui.WhenShown<NewItemDialog>(dialog =>
         {
-            Field<KryptonTextBox>(dialog, "kryptonTextBoxValue").Text = "value";
+            Ui.Field<KryptonTextBox>(dialog, "kryptonTextBoxValue").Text = "value";
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -125,18 +118,18 @@ public class OptionsPanelTests : IDisposable
                 box.Close();
             };
             timer.Start();
-            Field<KryptonButton>(dialog, "kryptonButtonOK").PerformClick();
+            Ui.Field<KryptonButton>(dialog, "kryptonButtonOK").PerformClick();
             timer.Stop();
             if (dialog.DialogResult == DialogResult.None)
                 dialog.DialogResult = DialogResult.Cancel;
         });
-        Field<KryptonButton>(panel, "addExclusionButton").PerformClick();
+        Ui.Field<KryptonButton>(panel, "addExclusionButton").PerformClick();
         return refused;
     }
 
     private static string[] Shown(OptionsPanel panel)
     {
-        return Field<KryptonListBox>(panel, "exclusionListBox").Items.Cast<KryptonListItem>().Select(i => i.GetShortText()).ToArray();
+        return Ui.Field<KryptonListBox>(panel, "exclusionListBox").Items.Cast<KryptonListItem>().Select(i => i.GetShortText()).ToArray();
     }
 
     [Fact]
