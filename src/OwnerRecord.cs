@@ -26,7 +26,9 @@ public sealed class OwnerRecord : Form
     private readonly Label progressLabel = new Label();
     private OptionsPanel optionsPanel;
     private volatile string progress = string.Empty;
-    private bool trialResults;
+    private readonly System.Windows.Forms.Timer dragTimer = new System.Windows.Forms.Timer { Interval = 10 };
+    private Point dragStart;
+    private Point dragOrigin;
 
     public OwnerRecord()
     {
@@ -64,23 +66,26 @@ public sealed class OwnerRecord : Form
 
         MouseClick += (s, e) => dme(e);
         MouseDown += (s, e) => dmd(e);
+        dragTimer.Tick += (s, e) =>
+        {
+            Location = new Point(dragOrigin.X + Cursor.Position.X - dragStart.X, dragOrigin.Y + Cursor.Position.Y - dragStart.Y);
+            if (MouseButtons != MouseButtons.Left)
+                dragTimer.Stop();
+        };
+        Disposed += (s, e) => dragTimer.Dispose();
     }
 
     /// <summary>
-    /// A left press moves the borderless window with the mouse until the button is released.
+    /// A left press moves the borderless window with the mouse until the button is released; a
+    /// timer follows the pointer, so the release and its click reach the program's own loop.
     /// </summary>
     public void dmd(MouseEventArgs e)
     {
         if (e.Button != MouseButtons.Left)
             return;
-        Point start = Cursor.Position;
-        Point origin = Location;
-        while (MouseButtons == MouseButtons.Left)
-        {
-            Location = new Point(origin.X + Cursor.Position.X - start.X, origin.Y + Cursor.Position.Y - start.Y);
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
+        dragStart = Cursor.Position;
+        dragOrigin = Location;
+        dragTimer.Start();
     }
 
     /// <summary>
@@ -236,7 +241,6 @@ public sealed class OwnerRecord : Form
     /// </summary>
     public void dmj(TreeModel tree, CleanerScanner fileModel, SysTempScanner tempScanner, IeTmpInternetFileScanner internetScanner, SysLogScanner logScanner, SysMemoryDumpScanner dumpScanner, ExplorerThumbCacheScanner thumbScanner, WinSearchScanner searchScanner, bool trial)
     {
-        trialResults = trial;
         int total = SettingsAccessor.CountScannerResults(fileModel, tempScanner, internetScanner, logScanner, dumpScanner, thumbScanner, searchScanner);
         resultsView.Nodes.Clear();
         if (tree != null)

@@ -56,7 +56,7 @@ public class DialogTests : IDisposable
     }
 
     [Fact]
-    public void UnregisteredStartShowsTrialDialogAndContinueShowsSavedResultsAsTrial()
+    public void UnregisteredStartShowsTrialDialogAndContinueShowsSavedResults()
     {
         // One saved registry issue, in the files and columns BuildRegistryTree reads.
         var data = new DataTable("Issues");
@@ -86,7 +86,6 @@ public class DialogTests : IDisposable
                 ClickStart(owner);
 
                 Assert.Equal("1", count);
-                Assert.True(Ui.Field<bool>(owner, "trialResults"));
                 TreeNode category = Ui.Field<TreeView>(owner, "resultsView").Nodes.Cast<TreeNode>().Single();
                 Assert.StartsWith("text", category.Nodes.Cast<TreeNode>().Single().Text);
             }
