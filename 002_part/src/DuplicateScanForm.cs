@@ -94,9 +94,9 @@ row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Ad
 else
 {string path = fileBaseList[iB].asp;
 long size = fileBaseList[iB].asq;
-string createdText = fileBaseList[iB].ass.CreationTime.ToShortDateString();
-string shortDateTimeString = fileBaseList[iB].ata().ToShortDateString();
-row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(k, parentId, path, size, createdText, shortDateTimeString, true, false);}
+DateTime created = fileBaseList[iB].ass.CreationTime;
+DateTime modified = fileBaseList[iB].ata();
+row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(k, parentId, path, size, created, modified, true, false);}
 data.Add(fileBaseList[iB]);}}}
 int count = dsDuplicates.GetParentFilesTable().Rows.Count;
 // The second loop never checks for cancellation, so the cancel link is hidden.
@@ -107,12 +107,13 @@ for (int index = 0; index < count; index++)
 if ((parentRow.ParentId != 0)) {continue;}
 var view=new ParentFileView(parentRow);
 progressBar.Invoke(new ProgressDelegate(UpdateProgress), index, count, view);
-kryptonLabelCurrentItem.Text = LocalizedStrings.bja();
+kryptonLabelCurrentItem.Invoke(new MethodInvoker(delegate { kryptonLabelCurrentItem.Text = LocalizedStrings.bja(); }));
 }
 }
 
 void BackgroundWorker1RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e){
-// Also runs after cancellation, so results hold partial groups.
+// Also runs after cancellation, so results hold partial groups; an error that ended the scan is logged.
+if (e.Error != null) Logger.WriteErrorLog(e.Error.Message, 0);
 SetResults(dsDuplicates);this.Close();}
 
 void CancelLinkClick(object sender, EventArgs e){

@@ -27,8 +27,8 @@ public sealed partial class MainStatusPanel : UserControl
         int critical = 0;
         var newestScan = DateTime.MinValue; //registrija
         var fileScan = DateTime.MinValue;   // file
-        var fileTestFailed = false;
-        var regTestFailed = false;          // to test data
+        var fileTestFailed = !System.IO.File.Exists(Mutual.XmlFileErrorsPath);
+        var regTestFailed = !System.IO.File.Exists(Mutual.XmlRegistryErrorsPath);          // to test data
 
 
         if (System.IO.File.Exists(Mutual.XmlRegistryErrorsPath) || System.IO.File.Exists(Mutual.XmlFileErrorsPath))
@@ -96,9 +96,9 @@ public sealed partial class MainStatusPanel : UserControl
 
             #region Finish it
 
-            // An absent file keeps its flag false, its count 0 and its date MinValue, so with one
-            // file present the sum and the later date reduce to that file's values. Registry 30
-            // and file 15 show 45 and the later of the two dates.
+            // An absent file counts as failed, so with one file present only its values are shown,
+            // and with no readable file the placeholders are. Registry 30 and file 15 show 45 and
+            // the later of the two dates.
             if (!(fileTestFailed || regTestFailed)) // nema fail state-a -> obavezno release REG, sa max {date}
             {
                 regErrors = regErrors + fileErrors;

@@ -25,6 +25,7 @@ public sealed partial class OptionsPanel : UserControl
 		// For a sender that is none of the four info buttons, an empty message is still shown.
 		messageDialog = new MessageDialog(message, GetMainForm(), true);
 		messageDialog.ShowDialog();
+		messageDialog.Dispose();
 	}
 
 	private void OnMenuButtonClick(object sender, EventArgs e)
@@ -202,10 +203,11 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				// Detaching the handler stops the Checked setter below from raising it; the direct
 				// call a few lines down then reports the change once, and only for options not in
-				// IsNonRecommendedOption. The handler is never reattached here, so after one pass
-				// this box no longer raises OnOptionCheckedChanged on its own.
+				// IsNonRecommendedOption. The handler is reattached right after, so later clicks on
+				// this box still raise OnOptionCheckedChanged.
 				checkBox.CheckedChanged -= OnOptionCheckedChanged;
 				checkBox.Checked = true;
+				checkBox.CheckedChanged += OnOptionCheckedChanged;
 				ShowAsChecked(checkBox);
 				if (!IsNonRecommendedOption(checkBox))
 				{
@@ -214,11 +216,11 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else if (!check && checkBox.Checked)
 			{
-				// Same detach as the select-all branch: the box stays detached from
-				// OnOptionCheckedChanged afterwards, and non-recommended options get no change
-				// notification at all.
+				// Same detach and reattach as the select-all branch; non-recommended options get no
+				// change notification at all.
 				checkBox.CheckedChanged -= OnOptionCheckedChanged;
 				checkBox.Checked = false;
+				checkBox.CheckedChanged += OnOptionCheckedChanged;
 				ShowAsUnchecked(checkBox);
 				if (!IsNonRecommendedOption(checkBox))
 				{
@@ -316,8 +318,8 @@ public sealed partial class OptionsPanel : UserControl
 		category1CheckBox5.Checked = true;
 		category1CheckBox4.Checked = true;
 		category1CheckBox3.Checked = true;
-		// Setting Checked here raises CheckedChanged normally unless SetAllOptions detached the
-		// handler earlier; only the unchecked boxes get their appearance refreshed.
+		// Setting Checked here raises CheckedChanged normally; only the unchecked boxes get their
+		// appearance refreshed here as well.
 		category1CheckBox2.Checked = false;
 		category1CheckBox1.Checked = false;
 		ShowAsUnchecked(category1CheckBox2);

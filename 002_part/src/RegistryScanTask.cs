@@ -73,6 +73,7 @@ using Setup;
                 if (!Mutual.DirExists(valueName, GetTitle(), GetIsActive()))
                     entryMatcher.Invoke(LocalizedStrings.GetMissingReference(), root.Name, valueName, ReportSource.System);
             }
+            root.Close();
         }
         /// <summary>
         /// Visits each subkey except those whose names contain any of four excluded substrings. A
@@ -90,7 +91,7 @@ using Setup;
             {
                 if (subKeyName.Contains(ResourceStrings.GetString(2091621906)) || subKeyName.Contains(ResourceStrings.GetString(2091621924)) || subKeyName.Contains(ResourceStrings.GetString(2091621943)) || subKeyName.Contains(ResourceStrings.GetString(2091622106)))
                     continue;
-                subKey = root.OpenSubKey(subKeyName);
+                using (subKey = root.OpenSubKey(subKeyName))
                 if (subKey != null)
                 {
                     string keyText = subKey.ToString();
@@ -127,7 +128,6 @@ using Setup;
                     }
                 }
             }
-            // Only the root key is closed. Subkeys opened inside the loop are not.
             root.Close();
         }
         /// <summary>

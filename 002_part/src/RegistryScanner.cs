@@ -180,9 +180,10 @@ public sealed class RegistryScanner : ProfileBase
                 subKeyName = subkeyNames[i];
                 // Each subkey has its own try block, so an unreadable entry is logged and
                 // enumeration continues with the next one.
+                RegistryKey subKey = null;
                 try
                 {
-                    var subKey = regKey.OpenSubKey(subKeyName);
+                    subKey = regKey.OpenSubKey(subKeyName);
                     if (subKey == null)
                         continue;
 
@@ -269,6 +270,11 @@ public sealed class RegistryScanner : ProfileBase
                 {
                     Logger.WriteErrorLog(String.Format(ResourceStrings.GetString(2091619059), ex.Message), 0);
                     Console.WriteLine(ex.Message);
+                }
+                finally
+                {
+                    if (subKey != null)
+                        subKey.Close();
                 }
             }
 
@@ -476,8 +482,7 @@ public sealed class RegistryScanner : ProfileBase
                 for (int i = 0; i < subkeyNames.Length; ++i)
                 {
                     string clsid = subkeyNames[i];
-                    regClass = entryLocation.OpenSubKey(clsid);
-
+                    using (regClass = entryLocation.OpenSubKey(clsid))
                     if (regClass != null)
                     {
                         m_messageHandler(regClass.ToString());
@@ -531,8 +536,7 @@ public sealed class RegistryScanner : ProfileBase
                 for (int i = 0; i < subkeyNames.Length; ++i)
                 {
                     string appName = subkeyNames[i];
-                    regApp = entryLocation.OpenSubKey(appName);
-
+                    using (regApp = entryLocation.OpenSubKey(appName))
                     if (regApp != null)
                     {
                         m_messageHandler(regApp.ToString());
@@ -558,10 +562,9 @@ public sealed class RegistryScanner : ProfileBase
                 for (int i = 0; i < subkeyNames.Length; ++i)
                 {
                     string extension = subkeyNames[i];
-                    extensionKey = entryLocation.OpenSubKey(extension);
-
                     // Only names beginning with a dot are examined. Other subkeys are opened but
                     // not reported as progress.
+                    using (extensionKey = entryLocation.OpenSubKey(extension))
                     if (extensionKey != null && extension[0] == '.')
                     {
                         m_messageHandler(extensionKey.ToString());
@@ -582,7 +585,8 @@ public sealed class RegistryScanner : ProfileBase
         bool classExists = false, appExists = false;
 
         // When this subkey exists, the extension is skipped entirely and is never reported.
-        if (entryLocation.OpenSubKey(ResourceStrings.GetString(2091620225)) == null)
+        using (var skipKey = entryLocation.OpenSubKey(ResourceStrings.GetString(2091620225)))
+        if (skipKey == null)
         {
             // classes first
             using (var classList = entryLocation.OpenSubKey(ResourceStrings.GetString(2091620240)))
@@ -653,8 +657,7 @@ public sealed class RegistryScanner : ProfileBase
             }
 
             string classValue = regApp.GetValue(ResourceStrings.GetString(2091619936)) as string;
-            // Any non-empty value here is reported. No lookup is made.
-            if (!string.IsNullOrEmpty(classValue))
+            if (!string.IsNullOrEmpty(classValue) && !ClassIdExists(classValue))
             {
                 m_findingHandler(LocalizedStrings.MissingClassId(), regApp.ToString(), ResourceStrings.GetString(2091619936), ReportSource.System);
             }
@@ -679,10 +682,12 @@ public sealed class RegistryScanner : ProfileBase
 
     /// <summary>
     /// Returns true if either the in-process server or the local server default value names an
-    /// existing file. The in-process server is checked first. A null key yields false.
+    /// existing file. The in-process server is checked first. A null key yields false. The key is
+    /// closed here.
     /// </summary>
     private bool HasServerFile(RegistryKey regKey, string exclusionList, bool scanRemovableMedia)
     {
+        using (regKey)
         if (regKey != null)
         {
             using (var inprocKey = regKey.OpenSubKey(ResourceStrings.GetString(2091619653)))
@@ -821,8 +826,8 @@ public sealed class RegistryScanner : ProfileBase
 
     /// <summary>
     /// Returns true for the first root holding a subkey with this name, unless that subkey's path
-    /// is on the exclusion list, in which case the search continues. Any exception makes the result
-    /// false, even if a later root would have matched.
+    /// is on the exclusion list, in which case the search continues. A root that throws is passed
+    /// over and the search goes on. The roots are closed when the search ends.
     /// </summary>
     private bool ContainsSubKey(List<RegistryKey> roots, string name)
     {
@@ -833,18 +838,28 @@ public sealed class RegistryScanner : ProfileBase
                 if (root == null)
                     continue;
 
-                using (var subKey = root.OpenSubKey(name))
+                try
                 {
-                    // A match on the exclusion list is treated as not found, so the search goes on
-                    // to the next root.
-                    if (subKey != null && !Mutual.IsOnIgnoreList(subKey.ToString(), GetTitle()))
-                        return true;
+                    using (var subKey = root.OpenSubKey(name))
+                    {
+                        // A match on the exclusion list is treated as not found, so the search goes
+                        // on to the next root.
+                        if (subKey != null && !Mutual.IsOnIgnoreList(subKey.ToString(), GetTitle()))
+                            return true;
+                    }
+                }
+                catch
+                {
                 }
             }
         }
-        catch
+        finally
         {
-            return false;
+            foreach (var root in roots)
+            {
+                if (root != null)
+                    root.Close();
+            }
         }
         return false;
     }

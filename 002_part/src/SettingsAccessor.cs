@@ -274,8 +274,8 @@ using Setup;
         /// </summary>
         internal static void AddExclusion(string entry)
         {
-            // An entry is added as entry plus suffix, so RemoveExclusion must search for the same
-            // pair to find it again.
+            // An entry is added as entry plus suffix, so RemoveExclusion splits the list on the same
+            // suffix to find it again.
             RegCleaner.Properties.Settings.Default.ExclusionList += entry + GetExclusionSuffix();
             RegCleaner.Properties.Settings.Default.Save();
         }
@@ -297,13 +297,16 @@ using Setup;
             RegCleaner.Properties.Settings.Default.Save();
         }
         /// <summary>
-        /// String.Replace removes every occurrence of entry plus suffix, duplicates included. It
-        /// also matches that text where it is the tail of a longer entry, since nothing marks where
-        /// an entry begins.
+        /// Every entry equal to this one is removed, duplicates included; longer entries that end
+        /// with it stay.
         /// </summary>
         internal static void RemoveExclusion(string entry)
         {
-            RegCleaner.Properties.Settings.Default.ExclusionList = RegCleaner.Properties.Settings.Default.ExclusionList.Replace(entry + GetExclusionSuffix(), string.Empty);
+            string list = string.Empty;
+            foreach (string item in RegCleaner.Properties.Settings.Default.ExclusionList.Split(new string[] { GetExclusionSuffix() }, StringSplitOptions.RemoveEmptyEntries))
+                if (item != entry)
+                    list += item + GetExclusionSuffix();
+            RegCleaner.Properties.Settings.Default.ExclusionList = list;
             RegCleaner.Properties.Settings.Default.Save();
         }
         /// <summary>

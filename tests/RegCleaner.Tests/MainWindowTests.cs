@@ -29,6 +29,7 @@ public class MainWindowTests : IDisposable
         SettingsAccessor.SetRegged(false);
         Registry.LocalMachine.DeleteSubKeyTree("2091622294", false);
         Registry.LocalMachine.DeleteSubKeyTree("2091621992", false);
+        Registry.LocalMachine.DeleteSubKeyTree("2091619492", false);
         Registry.ClassesRoot.DeleteSubKeyTree("2091619307", false);
         Registry.ClassesRoot.DeleteSubKeyTree(".regcleanertest", false);
     }
@@ -98,6 +99,11 @@ public class MainWindowTests : IDisposable
             classId.CreateSubKey("2091618995").SetValue(string.Empty, "/nonexistent/regcleaner.ico,0");
         }
         Registry.ClassesRoot.CreateSubKey(".regcleanertest").Close();
+        // Applications whose class value names the class above or none.
+        using (RegistryKey app = Registry.LocalMachine.CreateSubKey(@"2091619492\regcleaner-known.exe"))
+            app.SetValue("2091619936", "{0000-regcleaner-test}");
+        using (RegistryKey app = Registry.LocalMachine.CreateSubKey(@"2091619492\regcleaner-unknown.exe"))
+            app.SetValue("2091619936", "{NO-SUCH-CLASS}");
 
         Ui.Run(() =>
         {
@@ -112,6 +118,8 @@ public class MainWindowTests : IDisposable
             Assert.Contains(found, f => f.StartsWith("MissingAppId") && f.Contains("regcleaner-test"));
             Assert.Contains(found, f => f.StartsWith("MissingFile") && f.Contains("regcleaner-test"));
             Assert.Contains(found, f => f.StartsWith("EmptyKey") && f.EndsWith(".regcleanertest"));
+            Assert.Contains(found, f => f.StartsWith("MissingClassId") && f.Contains("regcleaner-unknown"));
+            Assert.DoesNotContain(found, f => f.Contains("regcleaner-known"));
 
             Ui.Field<MainStatusPanel>(owner, "statusPanel").RefreshErrorCounts();
             Assert.Equal(found.Count.ToString(), Shown(owner, "errorCountLabel"));

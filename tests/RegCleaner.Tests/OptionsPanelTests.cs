@@ -73,6 +73,9 @@ public class OptionsPanelTests : IDisposable
             Choose(panel, 1, 1);
             foreach (KryptonCheckBox box in boxes)
                 AssertLook(box, false);
+            // A box clicked after select all and none still takes the look of its state.
+            Ui.Call(boxes[2], "OnClick", EventArgs.Empty);
+            AssertLook(boxes[2], true);
             // Other categories are untouched.
             Assert.False(Boxes(panel, 2, 5).Any(b => b.Checked));
         });
@@ -155,9 +158,10 @@ public class OptionsPanelTests : IDisposable
         SettingsAccessor.AddExclusion("a");
         SettingsAccessor.AddExclusion("b");
         SettingsAccessor.AddExclusion("a");
+        SettingsAccessor.AddExclusion("ba");
         SettingsAccessor.RemoveExclusion("a");
-        Assert.Equal("b" + SettingsAccessor.GetExclusionSuffix(), SettingsAccessor.GetExclusionList());
-        Hosted(panel => Assert.Equal(new[] { "b" }, Shown(panel)));
+        Assert.Equal("b" + SettingsAccessor.GetExclusionSuffix() + "ba" + SettingsAccessor.GetExclusionSuffix(), SettingsAccessor.GetExclusionList());
+        Hosted(panel => Assert.Equal(new[] { "b", "ba" }, Shown(panel)));
         SettingsAccessor.ClearExclusionList();
         Assert.Equal(string.Empty, SettingsAccessor.GetExclusionList());
         Hosted(panel => Assert.Empty(Shown(panel)));
