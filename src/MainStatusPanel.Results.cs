@@ -219,22 +219,22 @@ public sealed partial class MainStatusPanel : UserControl
         if (SettingsAccessor.GetRegged()) // 1 start
         {
             // WhereIsCheese was true, meaning the saved registry data is missing, unreadable or 7
-            // or more days old, so dmk(true) is called instead of reusing it.
+            // or more days old, so ScanOrShowResults(true) is called instead of reusing it.
             if (isBadLogo)
             {
-                _error_delegat().dmk(true);
+                _error_delegat().ScanOrShowResults(true);
             }
             else
             {
-                // Each builder below returns null when its file can't be read, so dmj can receive
-                // nulls.
+                // Each builder below returns null when its file can't be read, so ShowResults can
+                // receive nulls.
                 if (Mutual.LoadRegErrorsFromFile != 0 || Mutual.LoadFileErrorsFromFile != 0) // nesto od fajla? -> daj mu sta vidi
                 {
-                    _error_delegat().dmj(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), false);
+                    _error_delegat().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), false);
                 }
                 else
                 {
-                    _error_delegat().dmh(ScanMode.Registry, BuildRegistryTree(), false);
+                    _error_delegat().ShowRegistryResults(ScanMode.Registry, BuildRegistryTree(), false);
                 }
             }
         }
@@ -251,25 +251,25 @@ public sealed partial class MainStatusPanel : UserControl
                 if (System.IO.File.Exists(Mutual.XmlRegistryErrorsPath) || System.IO.File.Exists(Mutual.XmlFileErrorsPath))
                     errors = Mutual.LoadErrors;
 
-                // dmv runs before any dialog. Every path below, including the catch, calls dmw at
-                // least once afterwards.
-                _error_delegat().dmv();
+                // DimWindow runs before any dialog. Every path below, including the catch, calls
+                // UndimWindow at least once afterwards.
+                _error_delegat().DimWindow();
 
                 // PedeseticaBila selects the renewal dialog; otherwise the trial dialog is shown.
                 if (Mutual.PedeseticaBila())
                 {
-                    RenewalPromptDialog noScan = new RenewalPromptDialog(errors, String.Empty, _error_delegat().dja.NeedsRenewal);
+                    RenewalPromptDialog noScan = new RenewalPromptDialog(errors, String.Empty, _error_delegat().LabelConfig.NeedsRenewal);
                     noScan.ShowDialog(_error_delegat());
 
-                    switch (noScan.ui())
+                    switch (noScan.GetResponse())
                     {
                         case RenewalPromptDialog.Response.activate:
                         case RenewalPromptDialog.Response.expired:
                             {
-                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().dja.NeedsRenewal);
-                                activate.auo(_error_delegat());
+                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
+                                activate.SetOwner(_error_delegat());
                                 activate.ShowDialog(_error_delegat());
-                                _error_delegat().dmw();
+                                _error_delegat().UndimWindow();
 
                             }
                             break;
@@ -277,58 +277,58 @@ public sealed partial class MainStatusPanel : UserControl
                             {
                                 // Buy opens the purchase link and then still shows the purchase
                                 // dialog, as activate and expired do.
-                                Mutual.GotoWebConditional(_error_delegat().dja.BuyLink, false);
-                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().dja.NeedsRenewal);
-                                activate.auo(_error_delegat());
+                                Mutual.GotoWebConditional(_error_delegat().LabelConfig.BuyLink, false);
+                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
+                                activate.SetOwner(_error_delegat());
                                 activate.ShowDialog(_error_delegat());
-                                _error_delegat().dmw();
+                                _error_delegat().UndimWindow();
 
                                 break;
                             }
                         case RenewalPromptDialog.Response.cancel:
-                            _error_delegat().dmw();
+                            _error_delegat().UndimWindow();
                             break;
                         default:
-                            // An unlisted response throws into the catch below, which calls dmw
-                            // and dmk(false).
+                            // An unlisted response throws into the catch below, which calls
+                            // UndimWindow and ScanOrShowResults(false).
                             throw new ArgumentOutOfRangeException();
                     }
-                    _error_delegat().dmw();
+                    _error_delegat().UndimWindow();
                 }
                 else
                 {
-                    TrialDialog activate = new TrialDialog(errors, _error_delegat().dja.NeedsRenewal);
+                    TrialDialog activate = new TrialDialog(errors, _error_delegat().LabelConfig.NeedsRenewal);
                     activate.ShowDialog(_error_delegat());
 
-                    switch (activate.yj())
+                    switch (activate.GetResponse())
                     {
                         case TrialDialog.Response.activate:
                         case TrialDialog.Response.expired:
                             {
-                                PurchaseDialog a = new PurchaseDialog(_error_delegat().dja.NeedsRenewal);
-                                a.auo(_error_delegat());
+                                PurchaseDialog a = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
+                                a.SetOwner(_error_delegat());
                                 a.ShowDialog(_error_delegat());
 
-                                _error_delegat().dmw();
+                                _error_delegat().UndimWindow();
                                 break;
                             }
                         case TrialDialog.Response.buy:
-                            Mutual.GotoWebConditional(_error_delegat().dja.BuyLink, false);
-                            PurchaseDialog activate1 = new PurchaseDialog(_error_delegat().dja.NeedsRenewal);
-                            activate1.auo(_error_delegat());
+                            Mutual.GotoWebConditional(_error_delegat().LabelConfig.BuyLink, false);
+                            PurchaseDialog activate1 = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
+                            activate1.SetOwner(_error_delegat());
                             activate1.ShowDialog(_error_delegat());
 
-                            _error_delegat().dmw();
+                            _error_delegat().UndimWindow();
                             break;
 
-                        // Only cont in the trial dialog starts dmj, and it passes true as the last
-                        // argument where the registered path passes false.
+                        // Only cont in the trial dialog starts ShowResults, and it passes true as the
+                        // last argument where the registered path passes false.
                         case TrialDialog.Response.cont:
-                            _error_delegat().dmj(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), true);
-                            _error_delegat().dmw();
+                            _error_delegat().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), true);
+                            _error_delegat().UndimWindow();
                             break;
                         case TrialDialog.Response.cancel:
-                            _error_delegat().dmw();
+                            _error_delegat().UndimWindow();
                             break;
                         default:
                             throw new ArgumentOutOfRangeException();
@@ -339,8 +339,8 @@ public sealed partial class MainStatusPanel : UserControl
             {
                 // Any failure in the prompt flow ends here, and the message goes only to the
                 // console.
-                _error_delegat().dmw();
-                _error_delegat().dmk(false);
+                _error_delegat().UndimWindow();
+                _error_delegat().ScanOrShowResults(false);
                 Console.WriteLine(ex.Message);
             }
         }

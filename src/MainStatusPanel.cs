@@ -74,27 +74,27 @@ public sealed partial class MainStatusPanel : UserControl
 
     private void ErrorsView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        _error_delegat().dmd(e);
+        _error_delegat().StartDrag(e);
     }
 
     private void MainStatusPanel_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        _error_delegat().dme(e);
+        _error_delegat().HandleRegionClick(e);
     }
 
     private void linkLabel1_LinkClicked(object sender, EventArgs e)
     {
-        _error_delegat().dkt.Show(linkLabel1);
+        _error_delegat().MainContextMenu.Show(linkLabel1);
     }
 
     private void StartScanPicture_Click(object sender, EventArgs e)
     {
-        _error_delegat().dnb();
+        _error_delegat().NewScan();
     }
 
     private void klokancLabel_Click(object sender, EventArgs e)
     {
-        _error_delegat().dmk(false);
+        _error_delegat().ScanOrShowResults(false);
     }
 
     #endregion

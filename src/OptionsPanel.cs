@@ -30,7 +30,7 @@ public sealed partial class OptionsPanel : UserControl
 
 	private void OnMenuButtonClick(object sender, EventArgs e)
 	{
-		GetMainForm().dkt.Show(menuButton);
+		GetMainForm().MainContextMenu.Show(menuButton);
 	}
 
 	/// <summary>

@@ -16,8 +16,8 @@ using Setup;
 /// </summary>
 public sealed class OwnerRecord : Form
 {
-    public LabelConfig dja;
-    public KryptonContextMenu dkt;
+    public LabelConfig LabelConfig;
+    public KryptonContextMenu MainContextMenu;
 
     private readonly MainStatusPanel statusPanel = new MainStatusPanel();
     private readonly Panel resultsPanel = new Panel();
@@ -39,15 +39,15 @@ public sealed class OwnerRecord : Form
         Text = LabelSetup.LabelName;
         DoubleBuffered = true;
 
-        dja = new BackOffice(string.Empty).RemoteConfig();
-        dkt = new KryptonContextMenu();
-        dkt.Items.Add(new KryptonContextMenuItem(dja.Aboutus, (s, e) => Mutual.GotoWebConditional(dja.Aboutus, false)));
-        dkt.Items.Add(new KryptonContextMenuItem(dja.Support, (s, e) => Mutual.GotoWebConditional(dja.Support, false)));
-        dkt.Items.Add(new KryptonContextMenuItem(dja.BuyLink, (s, e) => Mutual.GotoWebConditional(dja.BuyLink, false)));
-        dkt.Items.Add(new KryptonContextMenuItem(typeof(Duplicates).Name, (s, e) => new Duplicates().Show(this)));
+        LabelConfig = new BackOffice(string.Empty).RemoteConfig();
+        MainContextMenu = new KryptonContextMenu();
+        MainContextMenu.Items.Add(new KryptonContextMenuItem(LabelConfig.Aboutus, (s, e) => Mutual.GotoWebConditional(LabelConfig.Aboutus, false)));
+        MainContextMenu.Items.Add(new KryptonContextMenuItem(LabelConfig.Support, (s, e) => Mutual.GotoWebConditional(LabelConfig.Support, false)));
+        MainContextMenu.Items.Add(new KryptonContextMenuItem(LabelConfig.BuyLink, (s, e) => Mutual.GotoWebConditional(LabelConfig.BuyLink, false)));
+        MainContextMenu.Items.Add(new KryptonContextMenuItem(typeof(Duplicates).Name, (s, e) => new Duplicates().Show(this)));
 
         // Results and options leave the left tab strip and the top buttons free, so the form's
-        // own clicks still reach dme while they are shown.
+        // own clicks still reach HandleRegionClick while they are shown.
         resultsPanel.SetBounds(240, 40, 650, 517);
         resultsView.SetBounds(0, 30, 650, 487);
         resultsView.CheckBoxes = true;
@@ -64,8 +64,8 @@ public sealed class OwnerRecord : Form
         Controls.Add(statusPanel);
         statusPanel.RefreshErrorCounts();
 
-        MouseClick += (s, e) => dme(e);
-        MouseDown += (s, e) => dmd(e);
+        MouseClick += (s, e) => HandleRegionClick(e);
+        MouseDown += (s, e) => StartDrag(e);
         dragTimer.Tick += (s, e) =>
         {
             Location = new Point(dragOrigin.X + Cursor.Position.X - dragStart.X, dragOrigin.Y + Cursor.Position.Y - dragStart.Y);
@@ -79,7 +79,7 @@ public sealed class OwnerRecord : Form
     /// A left press moves the borderless window with the mouse until the button is released; a
     /// timer follows the pointer, so the release and its click reach the program's own loop.
     /// </summary>
-    public void dmd(MouseEventArgs e)
+    public void StartDrag(MouseEventArgs e)
     {
         if (e.Button != MouseButtons.Left)
             return;
@@ -91,7 +91,7 @@ public sealed class OwnerRecord : Form
     /// <summary>
     /// Acts on the click regions of the layout. Defrag and Backup have no screen.
     /// </summary>
-    public void dme(MouseEventArgs e)
+    public void HandleRegionClick(MouseEventArgs e)
     {
         var setup = new LabelSetup(ClientSize);
         if (Within(e.Location, setup.MinimizeButtonPosTl, setup.MinimizeButtonPosBr))
@@ -104,7 +104,7 @@ public sealed class OwnerRecord : Form
             statusPanel.RefreshErrorCounts();
         }
         else if (Within(e.Location, setup.MainTabScanTl, setup.MainTabScanBr))
-            dmk(false);
+            ScanOrShowResults(false);
         else if (Within(e.Location, setup.MainTabSettingsTl, setup.MainTabSettingsBr))
         {
             if (optionsPanel == null)
@@ -117,8 +117,8 @@ public sealed class OwnerRecord : Form
         }
         else if (Within(e.Location, setup.MainTabRegisterTl, setup.MainTabRegisterBr))
         {
-            var purchase = new PurchaseDialog(dja.NeedsRenewal);
-            purchase.auo(this);
+            var purchase = new PurchaseDialog(LabelConfig.NeedsRenewal);
+            purchase.SetOwner(this);
             purchase.ShowDialog(this);
         }
     }
@@ -154,20 +154,20 @@ public sealed class OwnerRecord : Form
             e.Graphics.DrawRectangle(Pens.SteelBlue, Rectangle.FromLTRB(regions[i].X, regions[i].Y, regions[i + 1].X, regions[i + 1].Y));
     }
 
-    public void dnb()
+    public void NewScan()
     {
-        dmk(true);
+        ScanOrShowResults(true);
     }
 
     /// <summary>
     /// Scans the registry when asked to, or when no saved results can be read; otherwise shows the
     /// saved results.
     /// </summary>
-    public void dmk(bool rescan)
+    public void ScanOrShowResults(bool rescan)
     {
         if (rescan || MainStatusPanel.BuildRegistryTree() == null)
             ScanRegistry();
-        dmh(ScanMode.Registry, MainStatusPanel.BuildRegistryTree(), false);
+        ShowRegistryResults(ScanMode.Registry, MainStatusPanel.BuildRegistryTree(), false);
     }
 
     /// <summary>
@@ -230,16 +230,16 @@ public sealed class OwnerRecord : Form
         return true;
     }
 
-    public void dmh(ScanMode mode, TreeModel tree, bool trial)
+    public void ShowRegistryResults(ScanMode mode, TreeModel tree, bool trial)
     {
-        dmj(tree, null, null, null, null, null, null, null, trial);
+        ShowResults(tree, null, null, null, null, null, null, null, trial);
     }
 
     /// <summary>
     /// Shows each registry category with its issues, and the total of the registry and file
     /// results; a missing part counts 0.
     /// </summary>
-    public void dmj(TreeModel tree, CleanerScanner fileModel, SysTempScanner tempScanner, IeTmpInternetFileScanner internetScanner, SysLogScanner logScanner, SysMemoryDumpScanner dumpScanner, ExplorerThumbCacheScanner thumbScanner, WinSearchScanner searchScanner, bool trial)
+    public void ShowResults(TreeModel tree, CleanerScanner fileModel, SysTempScanner tempScanner, IeTmpInternetFileScanner internetScanner, SysLogScanner logScanner, SysMemoryDumpScanner dumpScanner, ExplorerThumbCacheScanner thumbScanner, WinSearchScanner searchScanner, bool trial)
     {
         int total = SettingsAccessor.CountScannerResults(fileModel, tempScanner, internetScanner, logScanner, dumpScanner, thumbScanner, searchScanner);
         resultsView.Nodes.Clear();
@@ -258,12 +258,12 @@ public sealed class OwnerRecord : Form
         ShowView(resultsPanel);
     }
 
-    public void dmv()
+    public void DimWindow()
     {
         Opacity = 0.6;
     }
 
-    public void dmw()
+    public void UndimWindow()
     {
         Opacity = 1.0;
     }

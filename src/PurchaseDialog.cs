@@ -18,7 +18,7 @@ public sealed class PurchaseDialog : KryptonForm
         this.InitializeComponent();
     }
 
-    public void auo(OwnerRecord owner)
+    public void SetOwner(OwnerRecord owner)
     {
         this.owner = owner;
     }

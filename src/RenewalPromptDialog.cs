@@ -26,7 +26,7 @@ public sealed class RenewalPromptDialog : KryptonForm
         cancelButton.Text = LocalizedStrings.bgu();
     }
 
-    public Response ui()
+    public Response GetResponse()
     {
         return answer;
     }

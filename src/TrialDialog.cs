@@ -25,7 +25,7 @@ public sealed class TrialDialog : KryptonForm
         cancelButton.Text = LocalizedStrings.bgu();
     }
 
-    public Response yj()
+    public Response GetResponse()
     {
         return answer;
     }

@@ -111,7 +111,7 @@ public class DialogTests : IDisposable
                 ClickStart(owner);
 
                 Assert.NotNull(shown);
-                Assert.Equal(RenewalPromptDialog.Response.cancel, shown.ui());
+                Assert.Equal(RenewalPromptDialog.Response.cancel, shown.GetResponse());
             }
         });
     }
@@ -153,7 +153,7 @@ public class DialogTests : IDisposable
                 owner.Show();
                 // The Settings tab, clicked where the layout puts it.
                 Point settings = new LabelSetup(owner.ClientSize).MainTabSettingsTl;
-                owner.dme(new MouseEventArgs(MouseButtons.Left, 1, settings.X + 1, settings.Y + 1, 0));
+                owner.HandleRegionClick(new MouseEventArgs(MouseButtons.Left, 1, settings.X + 1, settings.Y + 1, 0));
                 string message = null;
                 Ui.WhenShown<MessageDialog>(d =>
                 {

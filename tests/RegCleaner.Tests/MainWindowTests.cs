@@ -108,7 +108,7 @@ public class MainWindowTests : IDisposable
         Ui.Run(() =>
         {
             var owner = new OwnerRecord();
-            owner.dmk(true);
+            owner.ScanOrShowResults(true);
 
             TreeModel tree = MainStatusPanel.BuildRegistryTree();
             var found = tree.dtv().SelectMany(category => category.bsk()).Select(issue => issue.GetText() + " " + issue.GetComment() + issue.GetSnippet()).ToList();
