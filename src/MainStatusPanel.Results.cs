@@ -637,117 +637,117 @@ public sealed partial class MainStatusPanel : UserControl
                 var issuesInt = row[ResourceStrings.bri(2091625259)].ToString();
 
                 var issue = new OptionSet(issueText, issueComment, issueSnippet, issuesInt);
-                issue.wx(key);
-                issue.__n0cc50e55343528ab60d7ad0a(CheckState.Checked);
+                issue.SetKey(key);
+                issue.SetCheckState(CheckState.Checked);
 
                 // A row goes to the first category whose ProfileTitle() equals its key; a row
                 // matching none is dropped.
                 if (ActiveSetupItems.ProfileTitle() == key)
                 {
-                    ActiveSetupItems.Options.bsk().Add(issue);
+                    ActiveSetupItems.Options.GetEntries().Add(issue);
                 }
                 else if (ModelItems.ProfileTitle() == key)
                 {
-                    ModelItems.Options.bsk().Add(issue);
+                    ModelItems.Options.GetEntries().Add(issue);
                 }
                 else if (SharedDLLsItems.ProfileTitle() == key)
                 {
-                    SharedDLLsItems.Options.bsk().Add(issue);
+                    SharedDLLsItems.Options.GetEntries().Add(issue);
                 }
                 else if (FileExtensionsItems.ProfileTitle() == key)
                 {
-                    FileExtensionsItems.Options.bsk().Add(issue);
+                    FileExtensionsItems.Options.GetEntries().Add(issue);
                 }
                 else if (FontsItems.ProfileTitle() == key)
                 {
-                    FontsItems.Options.bsk().Add(issue);
+                    FontsItems.Options.GetEntries().Add(issue);
                 }
                 else if (UnusedRegistryItems.ProfileTitle() == key)
                 {
-                    UnusedRegistryItems.Options.bsk().Add(issue);
+                    UnusedRegistryItems.Options.GetEntries().Add(issue);
                 }
                 else if (MuiCacheItems.ProfileTitle() == key)
                 {
-                    MuiCacheItems.Options.bsk().Add(issue);
+                    MuiCacheItems.Options.GetEntries().Add(issue);
                 }
                 else if (StartupProgramsItems.ProfileTitle() == key)
                 {
-                    StartupProgramsItems.Options.bsk().Add(issue);
+                    StartupProgramsItems.Options.GetEntries().Add(issue);
                 }
                 else if (ReinstactionItems.ProfileTitle() == key)
                 {
-                    ReinstactionItems.Options.bsk().Add(issue);
+                    ReinstactionItems.Options.GetEntries().Add(issue);
                 }
                 else if (JunkToolsItems.ProfileTitle() == key)
                 {
-                    JunkToolsItems.Options.bsk().Add(issue);
+                    JunkToolsItems.Options.GetEntries().Add(issue);
                 }
                 else if (InvalidHelpFileItems.ProfileTitle() == key)
                 {
-                    InvalidHelpFileItems.Options.bsk().Add(issue);
+                    InvalidHelpFileItems.Options.GetEntries().Add(issue);
                 }
             }
 
-            // Empty categories are left out. The order of the ddt calls sets the tree order, so
+            // Empty categories are left out. The order of the Add calls sets the tree order, so
             // UnusedRegistryItems goes last even though it is created sixth.
-            if (ActiveSetupItems.Options.bsk().Count > 0)
+            if (ActiveSetupItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(ActiveSetupItems.Options);
+                total.Add(ActiveSetupItems.Options);
             }
 
-            if (ModelItems.Options.bsk().Count > 0)
+            if (ModelItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(ModelItems.Options);
+                total.Add(ModelItems.Options);
             }
 
-            if (SharedDLLsItems.Options.bsk().Count > 0)
+            if (SharedDLLsItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(SharedDLLsItems.Options);
+                total.Add(SharedDLLsItems.Options);
             }
 
-            if (FileExtensionsItems.Options.bsk().Count > 0)
+            if (FileExtensionsItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(FileExtensionsItems.Options);
+                total.Add(FileExtensionsItems.Options);
             }
 
-            if (FontsItems.Options.bsk().Count > 0)
+            if (FontsItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(FontsItems.Options);
+                total.Add(FontsItems.Options);
             }
 
-            if (MuiCacheItems.Options.bsk().Count > 0)
+            if (MuiCacheItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(MuiCacheItems.Options);
+                total.Add(MuiCacheItems.Options);
             }
 
-            if (StartupProgramsItems.Options.bsk().Count > 0)
+            if (StartupProgramsItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(StartupProgramsItems.Options);
+                total.Add(StartupProgramsItems.Options);
             }
 
-            if (ReinstactionItems.Options.bsk().Count > 0)
+            if (ReinstactionItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(ReinstactionItems.Options);
+                total.Add(ReinstactionItems.Options);
             }
 
-            if (JunkToolsItems.Options.bsk().Count > 0)
+            if (JunkToolsItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(JunkToolsItems.Options);
+                total.Add(JunkToolsItems.Options);
             }
 
-            if (InvalidHelpFileItems.Options.bsk().Count > 0)
+            if (InvalidHelpFileItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(InvalidHelpFileItems.Options);
+                total.Add(InvalidHelpFileItems.Options);
             }
 
-            if (UnusedRegistryItems.Options.bsk().Count > 0)
+            if (UnusedRegistryItems.Options.GetEntries().Count > 0)
             {
-                total.ddt(UnusedRegistryItems.Options);
+                total.Add(UnusedRegistryItems.Options);
             }
 
             foreach (OptionSet it in total)
             {
-                model.dtv().Add(it);
+                model.GetRoots().Add(it);
             }
 
             return model;

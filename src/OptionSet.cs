@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 /// <summary>
-/// One node of the scan results: a category (a profile's Options) holding its issues in bsk(), or
-/// one issue with its text, comment, snippet and count. wx sets the category key the saved rows
-/// carry.
+/// One node of the scan results: a category (a profile's Options) holding its issues in
+/// GetEntries(), or one issue with its text, comment, snippet and count. SetKey sets the category
+/// key the saved rows carry.
 /// </summary>
 public sealed class OptionSet
 {
@@ -28,17 +28,17 @@ public sealed class OptionSet
         this.issuesInt = issuesInt;
     }
 
-    public void wx(string key)
+    public void SetKey(string key)
     {
         this.key = key;
     }
 
-    public void __n0cc50e55343528ab60d7ad0a(CheckState state)
+    public void SetCheckState(CheckState state)
     {
         checkState = state;
     }
 
-    public List<OptionSet> bsk()
+    public List<OptionSet> GetEntries()
     {
         return issues;
     }

@@ -207,7 +207,7 @@ public sealed class OwnerRecord : Form
         foreach (int column in new[] { 2091625314, 2091625328, 2091625230, 2091625244, 2091625259 })
             data.Columns.Add(ResourceStrings.bri(column));
         foreach (ProfileBase profile in new ProfileBase[] { task, scanner })
-            foreach (OptionSet issue in profile.Options.bsk())
+            foreach (OptionSet issue in profile.Options.GetEntries())
                 data.Rows.Add(issue.GetKey(), issue.GetText(), issue.GetComment(), issue.GetSnippet(), issue.GetIssuesInt());
         data.WriteXml(Mutual.XmlRegistryErrorsDataPath, XmlWriteMode.WriteSchema);
 
@@ -223,10 +223,10 @@ public sealed class OwnerRecord : Form
     private static bool AddFinding(ProfileBase profile, string problem, string keyPath, string valueName, ReportSource source)
     {
         var issue = new OptionSet(problem, keyPath, valueName, ((int)source).ToString(CultureInfo.InvariantCulture));
-        issue.wx(profile.ProfileTitle());
-        issue.__n0cc50e55343528ab60d7ad0a(CheckState.Checked);
+        issue.SetKey(profile.ProfileTitle());
+        issue.SetCheckState(CheckState.Checked);
         lock (profile.Options)
-            profile.Options.bsk().Add(issue);
+            profile.Options.GetEntries().Add(issue);
         return true;
     }
 
@@ -246,11 +246,11 @@ public sealed class OwnerRecord : Form
         if (tree != null)
         {
             total += SettingsAccessor.CountTreeNodes(tree);
-            foreach (OptionSet category in tree.dtv())
+            foreach (OptionSet category in tree.GetRoots())
             {
-                TreeNode node = resultsView.Nodes.Add(string.Format(CultureInfo.CurrentCulture, "{0} ({1})", category.bsk()[0].GetKey(), category.bsk().Count));
+                TreeNode node = resultsView.Nodes.Add(string.Format(CultureInfo.CurrentCulture, "{0} ({1})", category.GetEntries()[0].GetKey(), category.GetEntries().Count));
                 node.Checked = true;
-                foreach (OptionSet issue in category.bsk())
+                foreach (OptionSet issue in category.GetEntries())
                     node.Nodes.Add(string.Join("  ", issue.GetText(), issue.GetComment(), issue.GetSnippet())).Checked = issue.GetCheckState() == CheckState.Checked;
             }
         }

@@ -405,10 +405,10 @@ using Setup;
         {
             OptionSet node = null;
             int total = 0;
-            foreach (OptionSet current in model.dtv())
+            foreach (OptionSet current in model.GetRoots())
             {
                 node = current;
-                total += node.bsk().Count;
+                total += node.GetEntries().Count;
             }
             return total;
         }

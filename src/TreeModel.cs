@@ -10,7 +10,7 @@ namespace RegCleaner
     {
         private readonly List<OptionSet> roots = new List<OptionSet>();
 
-        public List<OptionSet> dtv()
+        public List<OptionSet> GetRoots()
         {
             return roots;
         }
@@ -23,7 +23,7 @@ namespace RegCleaner
     {
         private readonly List<OptionSet> categories = new List<OptionSet>();
 
-        public void ddt(OptionSet category)
+        public void Add(OptionSet category)
         {
             categories.Add(category);
         }

@@ -111,7 +111,7 @@ public class MainWindowTests : IDisposable
             owner.ScanOrShowResults(true);
 
             TreeModel tree = MainStatusPanel.BuildRegistryTree();
-            var found = tree.dtv().SelectMany(category => category.bsk()).Select(issue => issue.GetText() + " " + issue.GetComment() + issue.GetSnippet()).ToList();
+            var found = tree.GetRoots().SelectMany(category => category.GetEntries()).Select(issue => issue.GetText() + " " + issue.GetComment() + issue.GetSnippet()).ToList();
             Assert.Contains(found, f => f.StartsWith("GetMissingReference") && f.Contains("regcleaner-folder"));
             Assert.Contains(found, f => f.StartsWith("GetEmptyReference") && f.EndsWith("empty"));
             Assert.Contains(found, f => f.StartsWith("GetMissingReference") && f.EndsWith("onpath"));

@@ -55,8 +55,8 @@ public class ResultModelTests : IDisposable
         TreeModel tree = MainStatusPanel.BuildRegistryTree();
 
         Assert.Equal(new[] { "2091622160", "2091619271", "RegistryCategoryTen" },
-            tree.dtv().ConvertAll(category => category.bsk()[0].GetKey()).ToArray());
-        Assert.Equal(2, tree.dtv()[0].bsk().Count);
+            tree.GetRoots().ConvertAll(category => category.GetEntries()[0].GetKey()).ToArray());
+        Assert.Equal(2, tree.GetRoots()[0].GetEntries().Count);
         Assert.Equal(4, SettingsAccessor.CountTreeNodes(tree));
     }
 
