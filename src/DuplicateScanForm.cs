@@ -74,28 +74,28 @@ uint parentId = 0; DataRow row = null;
 // so row ids only grow.
 for (int iB = iA + 1; iB < fileBaseList.Count; iB++)
 {k++;
-if (fileBaseList[iA].ate(fileBaseList[iB]) && fileBaseList[iA].atc(fileBaseList[iB]))
+if (fileBaseList[iA].SameSize(fileBaseList[iB]) && fileBaseList[iA].SameContent(fileBaseList[iB]))
 {
 // The first match for iA adds a header row with parent id 0 plus rows for both files. Later
 // matches add only the new file.
 if (iAtIndex != iA)
-{string path1 = fileBaseList[iA].asp;
-long size1 = fileBaseList[iA].asq;
-DateTime created1 = fileBaseList[iA].ass.CreationTime;
-DateTime modified1 = fileBaseList[iA].ata();
-string path2 = fileBaseList[iB].asp;
-long size2 = fileBaseList[iB].asq;
-DateTime created2 = fileBaseList[iB].ass.CreationTime;
-DateTime modified2 = fileBaseList[iB].ata();
+{string path1 = fileBaseList[iA].FullName;
+long size1 = fileBaseList[iA].Length;
+DateTime created1 = fileBaseList[iA].Info.CreationTime;
+DateTime modified1 = fileBaseList[iA].LastWriteTime();
+string path2 = fileBaseList[iB].FullName;
+long size2 = fileBaseList[iB].Length;
+DateTime created2 = fileBaseList[iB].Info.CreationTime;
+DateTime modified2 = fileBaseList[iB].LastWriteTime();
 iAtIndex = iA; parentId = k;
 row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(k, 0, System.IO.Path.GetFileName(path1), size1, DateTime.MinValue, DateTime.MinValue, false, false);
 row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(++k, parentId, path1, size1, created1, modified1, false, false);
 row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(++k, parentId, path2, size2, created2, modified2, true, false);}
 else
-{string path = fileBaseList[iB].asp;
-long size = fileBaseList[iB].asq;
-DateTime created = fileBaseList[iB].ass.CreationTime;
-DateTime modified = fileBaseList[iB].ata();
+{string path = fileBaseList[iB].FullName;
+long size = fileBaseList[iB].Length;
+DateTime created = fileBaseList[iB].Info.CreationTime;
+DateTime modified = fileBaseList[iB].LastWriteTime();
 row = dsDuplicates.GetTableCollection()[ResourceStrings.bri(2091622642)].Rows.Add(k, parentId, path, size, created, modified, true, false);}
 data.Add(fileBaseList[iB]);}}}
 int count = dsDuplicates.GetParentFilesTable().Rows.Count;

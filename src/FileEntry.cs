@@ -6,31 +6,31 @@ namespace RegCleaner
 {
     public class FileEntry
     {
-        public string asp;
-        public long asq;
-        public FileInfo ass;
+        public string FullName;
+        public long Length;
+        public FileInfo Info;
 
         public FileEntry(FileInfo file)
         {
-            ass = file;
-            asp = file.FullName;
-            asq = file.Length;
+            Info = file;
+            FullName = file.FullName;
+            Length = file.Length;
         }
 
-        public DateTime ata()
+        public DateTime LastWriteTime()
         {
-            return ass.LastWriteTime;
+            return Info.LastWriteTime;
         }
 
-        public bool ate(FileEntry other)
+        public bool SameSize(FileEntry other)
         {
-            return asq == other.asq;
+            return Length == other.Length;
         }
 
-        public bool atc(FileEntry other)
+        public bool SameContent(FileEntry other)
         {
-            using (FileStream first = ass.OpenRead())
-            using (FileStream second = other.ass.OpenRead())
+            using (FileStream first = Info.OpenRead())
+            using (FileStream second = other.Info.OpenRead())
             {
                 int b;
                 do
