@@ -1,5 +1,3 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
@@ -10,25 +8,5 @@ public class CancelLink : Label
     public CancelLink()
     {
         Cursor = Cursors.Hand;
-    }
-
-    public void dig(bool value)
-    {
-        TabStop = value;
-    }
-
-    public void dii(bool value)
-    {
-        AutoSize = value;
-    }
-
-    public void die(Color color)
-    {
-        ForeColor = color;
-    }
-
-    public void dia(EventHandler handler)
-    {
-        Click += handler;
     }
 }

@@ -274,27 +274,27 @@ public sealed partial class MainStatusPanel
         // 
         this.klokancLabel.BackColor = Color.Transparent;
         this.klokancLabel.Font = new Font(ResourceStrings.bri(2091618516), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
-        this.klokancLabel.me(false);
+        this.klokancLabel.TabStop = false;
         this.klokancLabel.Location = new Point(583, 372);
         this.klokancLabel.Name = ResourceStrings.bri(2091638069);
-        this.klokancLabel.mg(false);
+        this.klokancLabel.AutoSize = false;
         this.klokancLabel.Size = new Size(278, 56);
         this.klokancLabel.TabIndex = 116;
-        this.klokancLabel.mc(Color.White);
-        this.klokancLabel.ly(new EventHandler(this.klokancLabel_Click));
+        this.klokancLabel.ForeColor = Color.White;
+        this.klokancLabel.Click += new EventHandler(this.klokancLabel_Click);
         // 
         // starterMenu
         // 
         this.starterMenu.BackColor = Color.Transparent;
         this.starterMenu.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
-        this.starterMenu.dig(false);
+        this.starterMenu.TabStop = false;
         this.starterMenu.Location = new Point(722, 258);
         this.starterMenu.Name = ResourceStrings.bri(2091638235);
-        this.starterMenu.dii(false);
+        this.starterMenu.AutoSize = false;
         this.starterMenu.Size = new Size(135, 30);
         this.starterMenu.TabIndex = 113;
-        this.starterMenu.die(Color.White);
-        this.starterMenu.dia(new EventHandler(this.StartScanButton_Click));
+        this.starterMenu.ForeColor = Color.White;
+        this.starterMenu.Click += new EventHandler(this.StartScanButton_Click);
         // 
         // MainStatusPanel
         // 
