@@ -181,8 +181,8 @@ public sealed class OwnerRecord : Form
         foreach (ProfileBase profile in new ProfileBase[] { task, scanner })
         {
             profile.SetOwner(this);
-            profile.SetTitle(SettingsAccessor.GetExclusionList());
-            profile.SetIsActive(SettingsAccessor.GetScanRemovableMedia());
+            profile.SetExclusionList(SettingsAccessor.GetExclusionList());
+            profile.SetScanRemovableMedia(SettingsAccessor.GetScanRemovableMedia());
         }
         task.AddKeyHandler(ReportProgress);
         task.AddEntryMatcher((problem, keyPath, valueName, source) => AddFinding(task, problem, keyPath, valueName, source));

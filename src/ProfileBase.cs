@@ -7,8 +7,8 @@ using System.Collections.Generic;
 public abstract class ProfileBase {protected ProfileBase(){}
 
 private OwnerRecord owner = null;
-private string title = null;
-private bool isActive = false;
+private string exclusionList = null;
+private bool scanRemovableMedia = false;
 
 public abstract string ProfileName();
 
@@ -26,17 +26,17 @@ return value;}
 
 public void SetOwner(OwnerRecord owner){ this.owner = owner;}
 
-public string GetTitle(){
-var value = title;
+public string GetExclusionList(){
+var value = exclusionList;
 return value;}
 
-public void SetTitle(string title){ this.title = title;}
+public void SetExclusionList(string exclusionList){ this.exclusionList = exclusionList;}
 
-public bool GetIsActive(){
-var value = isActive;
+public bool GetScanRemovableMedia(){
+var value = scanRemovableMedia;
 return value;}
 
-public void SetIsActive(bool isActive){ this.isActive = isActive;}
+public void SetScanRemovableMedia(bool scanRemovableMedia){ this.scanRemovableMedia = scanRemovableMedia;}
 public override string ToString()
 {
 // Clone on a string returns the same instance, so this equals ProfileName().

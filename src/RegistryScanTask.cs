@@ -70,7 +70,7 @@ using Setup;
                 // keyHandler has no subscriber until AddKeyHandler is called. With none, this call
                 // throws, and ResetProfile logs it and ends the scan.
                 keyHandler.Invoke(valueName);
-                if (!Mutual.DirExists(valueName, GetTitle(), GetIsActive()))
+                if (!Mutual.DirExists(valueName, GetExclusionList(), GetScanRemovableMedia()))
                     entryMatcher.Invoke(LocalizedStrings.GetMissingReference(), root.Name, valueName, ReportSource.System);
             }
             root.Close();
@@ -119,9 +119,9 @@ using Setup;
                         }
                         else
                         {
-                            if (Mutual.FileExists(filePath, GetTitle(), GetIsActive()))
+                            if (Mutual.FileExists(filePath, GetExclusionList(), GetScanRemovableMedia()))
                                 continue;
-                            if (Mutual.FileExists(filePath, GetTitle(), GetIsActive()))
+                            if (Mutual.FileExists(filePath, GetExclusionList(), GetScanRemovableMedia()))
                                 continue;
                         }
                         entryMatcher.Invoke(LocalizedStrings.GetMissingReference(), subKey.Name, string.Empty, ReportSource.System);

@@ -637,21 +637,21 @@ public sealed class RegistryScanner : ProfileBase
     }
 
     /// <summary>
-    /// The existence checks here take GetTitle() and GetIsActive() as their arguments, unlike the
-    /// checks elsewhere in the scan, which take the settings values.
+    /// The existence checks here take the profile's GetExclusionList() and GetScanRemovableMedia() as
+    /// their arguments, unlike the checks elsewhere in the scan, which take the settings values.
     /// </summary>
     private void ScanApplicationKey(RegistryKey regApp)
     {
         try
         {
             string firstIcon = regApp.GetValue(ResourceStrings.GetString(2091619929)) as string;
-            if (!string.IsNullOrEmpty(firstIcon) && !Mutual.IconExists(firstIcon, GetTitle(), GetIsActive()))
+            if (!string.IsNullOrEmpty(firstIcon) && !Mutual.IconExists(firstIcon, GetExclusionList(), GetScanRemovableMedia()))
             {
                 m_findingHandler(LocalizedStrings.MissingFile(), regApp.ToString(), ResourceStrings.GetString(2091619929), ReportSource.System);
             }
 
             string secondIcon = regApp.GetValue(ResourceStrings.GetString(2091619927)) as string;
-            if (!string.IsNullOrEmpty(secondIcon) && !Mutual.IconExists(secondIcon, GetTitle(), GetIsActive()))
+            if (!string.IsNullOrEmpty(secondIcon) && !Mutual.IconExists(secondIcon, GetExclusionList(), GetScanRemovableMedia()))
             {
                 m_findingHandler(LocalizedStrings.MissingFile(), regApp.ToString(), ResourceStrings.GetString(2091619927), ReportSource.System);
             }
@@ -663,13 +663,13 @@ public sealed class RegistryScanner : ProfileBase
             }
 
             string firstFile = regApp.GetValue(ResourceStrings.GetString(2091619959)) as string;
-            if (!string.IsNullOrEmpty(firstFile) && !Mutual.FileExists(firstFile, GetTitle(), GetIsActive()))
+            if (!string.IsNullOrEmpty(firstFile) && !Mutual.FileExists(firstFile, GetExclusionList(), GetScanRemovableMedia()))
             {
                 m_findingHandler(LocalizedStrings.MissingFile(), regApp.ToString(), ResourceStrings.GetString(2091619959), ReportSource.System);
             }
 
             string secondFile = regApp.GetValue(ResourceStrings.GetString(2091619840)) as string;
-            if (!string.IsNullOrEmpty(secondFile) && !Mutual.FileExists(secondFile, GetTitle(), GetIsActive()))
+            if (!string.IsNullOrEmpty(secondFile) && !Mutual.FileExists(secondFile, GetExclusionList(), GetScanRemovableMedia()))
             {
                 m_findingHandler(LocalizedStrings.MissingFile(), regApp.ToString(), ResourceStrings.GetString(2091619840), ReportSource.System);
             }
@@ -723,24 +723,24 @@ public sealed class RegistryScanner : ProfileBase
 
         // The class ID is appended directly to the prefix, so the prefix must end with a path
         // separator.
-        if (HasServerFile(Registry.ClassesRoot.OpenSubKey(ResourceStrings.GetString(2091619871) + clsid), GetTitle(), GetIsActive()))
+        if (HasServerFile(Registry.ClassesRoot.OpenSubKey(ResourceStrings.GetString(2091619871) + clsid), GetExclusionList(), GetScanRemovableMedia()))
             result = true;
 
-        if (HasServerFile(Registry.LocalMachine.OpenSubKey(ResourceStrings.GetString(2091619882) + clsid), GetTitle(), GetIsActive()))
+        if (HasServerFile(Registry.LocalMachine.OpenSubKey(ResourceStrings.GetString(2091619882) + clsid), GetExclusionList(), GetScanRemovableMedia()))
             result = true;
 
-        if (HasServerFile(Registry.CurrentUser.OpenSubKey(ResourceStrings.GetString(2091619882) + clsid), GetTitle(), GetIsActive()))
+        if (HasServerFile(Registry.CurrentUser.OpenSubKey(ResourceStrings.GetString(2091619882) + clsid), GetExclusionList(), GetScanRemovableMedia()))
             result = true;
 
         if (Mutual.Is64BitOS)
         {
-            if (HasServerFile(Registry.ClassesRoot.OpenSubKey(ResourceStrings.GetString(2091620040) + clsid), GetTitle(), GetIsActive()))
+            if (HasServerFile(Registry.ClassesRoot.OpenSubKey(ResourceStrings.GetString(2091620040) + clsid), GetExclusionList(), GetScanRemovableMedia()))
                 result = true;
 
-            if (HasServerFile(Registry.LocalMachine.OpenSubKey(ResourceStrings.GetString(2091620051) + clsid), GetTitle(), GetIsActive()))
+            if (HasServerFile(Registry.LocalMachine.OpenSubKey(ResourceStrings.GetString(2091620051) + clsid), GetExclusionList(), GetScanRemovableMedia()))
                 result = true;
 
-            if (HasServerFile(Registry.CurrentUser.OpenSubKey(ResourceStrings.GetString(2091620051) + clsid), GetTitle(), GetIsActive()))
+            if (HasServerFile(Registry.CurrentUser.OpenSubKey(ResourceStrings.GetString(2091620051) + clsid), GetExclusionList(), GetScanRemovableMedia()))
                 result = true;
         }
 
@@ -844,7 +844,7 @@ public sealed class RegistryScanner : ProfileBase
                     {
                         // A match on the exclusion list is treated as not found, so the search goes
                         // on to the next root.
-                        if (subKey != null && !Mutual.IsOnIgnoreList(subKey.ToString(), GetTitle()))
+                        if (subKey != null && !Mutual.IsOnIgnoreList(subKey.ToString(), GetExclusionList()))
                             return true;
                     }
                 }
