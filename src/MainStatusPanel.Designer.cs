@@ -7,7 +7,7 @@ public sealed partial class MainStatusPanel
 {
     private KryptonLabel aboutLabel;
     private KryptonWrapLabel pedestLabel;
-    private KryptonLabel badLogoLabel;
+    private KryptonLabel scanDateLabel;
     private KryptonWrapLabel lastScanDateLabel;
     private KryptonWrapLabel errorCountLabel;
     private KryptonWrapLabel naslovLabel;
@@ -19,8 +19,8 @@ public sealed partial class MainStatusPanel
     public KryptonLabel VersionLabel;
     public PictureBox StartScanPicture;
     private PictureBox statusIconPicture;
-    private CancelLink starterMenu;
-    private ReminderButton klokancLabel;
+    private CancelLink startScanButton;
+    private ReminderButton showResultsButton;
     private PictureBox badLogoIconPicture;
     private PictureBox errorCountIconPicture;
     private PictureBox linkIconPicture;
@@ -31,7 +31,7 @@ public sealed partial class MainStatusPanel
     {
         this.aboutLabel = new KryptonLabel();
         this.pedestLabel = new KryptonWrapLabel();
-        this.badLogoLabel = new KryptonLabel();
+        this.scanDateLabel = new KryptonLabel();
         this.lastScanDateLabel = new KryptonWrapLabel();
         this.errorCountLabel = new KryptonWrapLabel();
         this.naslovLabel = new KryptonWrapLabel();
@@ -47,8 +47,8 @@ public sealed partial class MainStatusPanel
         this.errorCountIconPicture = new PictureBox();
         this.linkIconPicture = new PictureBox();
         this.TitleLabel = new Label();
-        this.klokancLabel = new ReminderButton();
-        this.starterMenu = new CancelLink();
+        this.showResultsButton = new ReminderButton();
+        this.startScanButton = new CancelLink();
         ((System.ComponentModel.ISupportInitialize)(this.statusIconPicture)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.StartScanPicture)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.lastScanPic)).BeginInit();
@@ -81,15 +81,15 @@ public sealed partial class MainStatusPanel
         this.pedestLabel.Text = ResourceStrings.bri(2091637367);
         this.pedestLabel.TextAlign = ContentAlignment.MiddleLeft;
         // 
-        // badLogoLabel
+        // scanDateLabel
         // 
-        this.badLogoLabel.Location = new Point(390, 311);
-        this.badLogoLabel.Name = ResourceStrings.bri(2091637254);
-        this.badLogoLabel.Size = new Size(76, 24);
-        this.badLogoLabel.StateCommon.ShortText.Color1 = Color.Black;
-        this.badLogoLabel.StateCommon.ShortText.Font = new Font(ResourceStrings.bri(2091618516), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-        this.badLogoLabel.TabIndex = 2;
-        this.badLogoLabel.Values.Text = LocalizedStrings.bio();
+        this.scanDateLabel.Location = new Point(390, 311);
+        this.scanDateLabel.Name = ResourceStrings.bri(2091637254);
+        this.scanDateLabel.Size = new Size(76, 24);
+        this.scanDateLabel.StateCommon.ShortText.Color1 = Color.Black;
+        this.scanDateLabel.StateCommon.ShortText.Font = new Font(ResourceStrings.bri(2091618516), 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.scanDateLabel.TabIndex = 2;
+        this.scanDateLabel.Values.Text = LocalizedStrings.bio();
         // 
         // lastScanDateLabel
         // 
@@ -270,31 +270,31 @@ public sealed partial class MainStatusPanel
         this.TitleLabel.TabStop = true;
         this.TitleLabel.TextAlign = ContentAlignment.MiddleCenter;
         // 
-        // klokancLabel
+        // showResultsButton
         // 
-        this.klokancLabel.BackColor = Color.Transparent;
-        this.klokancLabel.Font = new Font(ResourceStrings.bri(2091618516), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
-        this.klokancLabel.TabStop = false;
-        this.klokancLabel.Location = new Point(583, 372);
-        this.klokancLabel.Name = ResourceStrings.bri(2091638069);
-        this.klokancLabel.AutoSize = false;
-        this.klokancLabel.Size = new Size(278, 56);
-        this.klokancLabel.TabIndex = 116;
-        this.klokancLabel.ForeColor = Color.White;
-        this.klokancLabel.Click += new EventHandler(this.klokancLabel_Click);
+        this.showResultsButton.BackColor = Color.Transparent;
+        this.showResultsButton.Font = new Font(ResourceStrings.bri(2091618516), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        this.showResultsButton.TabStop = false;
+        this.showResultsButton.Location = new Point(583, 372);
+        this.showResultsButton.Name = ResourceStrings.bri(2091638069);
+        this.showResultsButton.AutoSize = false;
+        this.showResultsButton.Size = new Size(278, 56);
+        this.showResultsButton.TabIndex = 116;
+        this.showResultsButton.ForeColor = Color.White;
+        this.showResultsButton.Click += new EventHandler(this.showResultsButton_Click);
         // 
-        // starterMenu
+        // startScanButton
         // 
-        this.starterMenu.BackColor = Color.Transparent;
-        this.starterMenu.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
-        this.starterMenu.TabStop = false;
-        this.starterMenu.Location = new Point(722, 258);
-        this.starterMenu.Name = ResourceStrings.bri(2091638235);
-        this.starterMenu.AutoSize = false;
-        this.starterMenu.Size = new Size(135, 30);
-        this.starterMenu.TabIndex = 113;
-        this.starterMenu.ForeColor = Color.White;
-        this.starterMenu.Click += new EventHandler(this.StartScanButton_Click);
+        this.startScanButton.BackColor = Color.Transparent;
+        this.startScanButton.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        this.startScanButton.TabStop = false;
+        this.startScanButton.Location = new Point(722, 258);
+        this.startScanButton.Name = ResourceStrings.bri(2091638235);
+        this.startScanButton.AutoSize = false;
+        this.startScanButton.Size = new Size(135, 30);
+        this.startScanButton.TabIndex = 113;
+        this.startScanButton.ForeColor = Color.White;
+        this.startScanButton.Click += new EventHandler(this.StartScanButton_Click);
         // 
         // MainStatusPanel
         // 
@@ -305,8 +305,8 @@ public sealed partial class MainStatusPanel
         this.Controls.Add(this.linkIconPicture);
         this.Controls.Add(this.errorCountIconPicture);
         this.Controls.Add(this.badLogoIconPicture);
-        this.Controls.Add(this.klokancLabel);
-        this.Controls.Add(this.starterMenu);
+        this.Controls.Add(this.showResultsButton);
+        this.Controls.Add(this.startScanButton);
         this.Controls.Add(this.naslovLabel);
         this.Controls.Add(this.statusIconPicture);
         this.Controls.Add(this.StartScanPicture);
@@ -318,15 +318,15 @@ public sealed partial class MainStatusPanel
         this.Controls.Add(this.lastScanIconPicture);
         this.Controls.Add(this.errorCountLabel);
         this.Controls.Add(this.lastScanDateLabel);
-        this.Controls.Add(this.badLogoLabel);
+        this.Controls.Add(this.scanDateLabel);
         this.Controls.Add(this.pedestLabel);
         this.Controls.Add(this.aboutLabel);
         this.DoubleBuffered = true;
         this.Name = ResourceStrings.bri(2091638231);
         this.Size = new Size(900, 567);
-        this.Load += new EventHandler(this.klokancLabel_Load);
+        this.Load += new EventHandler(this.MainStatusPanel_Load);
         this.MouseClick += new MouseEventHandler(this.MainStatusPanel_MouseClick);
-        this.MouseDown += new MouseEventHandler(this.ErrorsView_MouseDown);
+        this.MouseDown += new MouseEventHandler(this.MainStatusPanel_MouseDown);
         ((System.ComponentModel.ISupportInitialize)(this.statusIconPicture)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.StartScanPicture)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.lastScanPic)).EndInit();

@@ -116,16 +116,16 @@ public sealed partial class MainStatusPanel : UserControl
             }
             else // failed both
             {
-                badLogoLabel.Text = LocalizedStrings.bix();
+                scanDateLabel.Text = LocalizedStrings.bix();
                 errorCountLabel.Text = LocalizedStrings.biv();
-                SigurnoImaZacrnjenih_Setup(0);
+                ShowSeverity(0);
                 return;
             }
 
             errorCountLabel.Text = regErrors.ToString();
-            badLogoLabel.Text = newestScan.ToShortDateString();
+            scanDateLabel.Text = newestScan.ToShortDateString();
 
-            SigurnoImaZacrnjenih_Setup(regErrors);
+            ShowSeverity(regErrors);
             return;
 
             #endregion
@@ -134,10 +134,10 @@ public sealed partial class MainStatusPanel : UserControl
         // With no summary file, the date comes from settings when it is later than MinValue,
         // otherwise from the placeholder text. regErrors is still 0 here, so the lowest image is
         // chosen.
-        badLogoLabel.Text = (SettingsAccessor.GetLastScan() > DateTime.MinValue) ? SettingsAccessor.GetLastScan().ToShortDateString() : LocalizedStrings.bix();
+        scanDateLabel.Text = (SettingsAccessor.GetLastScan() > DateTime.MinValue) ? SettingsAccessor.GetLastScan().ToShortDateString() : LocalizedStrings.bix();
         errorCountLabel.Text = LocalizedStrings.biv();
 
-        SigurnoImaZacrnjenih_Setup(regErrors);
+        ShowSeverity(regErrors);
 
         #endregion
     }
@@ -146,30 +146,30 @@ public sealed partial class MainStatusPanel : UserControl
     /// Maps a count to four bands: 0–19, 20–39, 40–59, and 60 or more, so 45 picks band 2. A
     /// negative count matches none and leaves the current image.
     /// </summary>
-    private void SigurnoImaZacrnjenih_Setup(int errors)
+    private void ShowSeverity(int errors)
     {
         if (errors >= 0 && errors < 20)
         {
-            BrendSvijesti_Setup(lastScanPic, 0);
+            SetSeverityImage(lastScanPic, 0);
         }
         else if (errors >= 20 && errors < 40)
         {
-            BrendSvijesti_Setup(lastScanPic, 1);
+            SetSeverityImage(lastScanPic, 1);
         }
         else if (errors >= 40 && errors < 60)
         {
-            BrendSvijesti_Setup(lastScanPic, 2);
+            SetSeverityImage(lastScanPic, 2);
         }
         else if (errors >= 60)
         {
-            BrendSvijesti_Setup(lastScanPic, 3);
+            SetSeverityImage(lastScanPic, 3);
         }
     }
 
     /// <summary>
     /// Flags 0 to 3 choose the image; any other value leaves pic unchanged.
     /// </summary>
-    private void BrendSvijesti_Setup(PictureBox pic, int flag)
+    private void SetSeverityImage(PictureBox pic, int flag)
     {
         switch (flag) {
 
@@ -214,15 +214,15 @@ public sealed partial class MainStatusPanel : UserControl
     /// </summary>
     private void StartScanButton_Click(object sender, System.EventArgs e)
     {
-        bool isBadLogo = WhereIsCheese();
+        bool needsRescan = NeedsRescan();
 
         if (SettingsAccessor.GetRegged()) // 1 start
         {
-            // WhereIsCheese was true, meaning the saved registry data is missing, unreadable or 7
+            // NeedsRescan was true, meaning the saved registry data is missing, unreadable or 7
             // or more days old, so ScanOrShowResults(true) is called instead of reusing it.
-            if (isBadLogo)
+            if (needsRescan)
             {
-                _error_delegat().ScanOrShowResults(true);
+                GetCleanerForm().ScanOrShowResults(true);
             }
             else
             {
@@ -230,11 +230,11 @@ public sealed partial class MainStatusPanel : UserControl
                 // receive nulls.
                 if (Mutual.LoadRegErrorsFromFile != 0 || Mutual.LoadFileErrorsFromFile != 0) // nesto od fajla? -> daj mu sta vidi
                 {
-                    _error_delegat().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), false);
+                    GetCleanerForm().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), false);
                 }
                 else
                 {
-                    _error_delegat().ShowRegistryResults(ScanMode.Registry, BuildRegistryTree(), false);
+                    GetCleanerForm().ShowRegistryResults(ScanMode.Registry, BuildRegistryTree(), false);
                 }
             }
         }
@@ -253,23 +253,23 @@ public sealed partial class MainStatusPanel : UserControl
 
                 // DimWindow runs before any dialog. Every path below, including the catch, calls
                 // UndimWindow at least once afterwards.
-                _error_delegat().DimWindow();
+                GetCleanerForm().DimWindow();
 
                 // PedeseticaBila selects the renewal dialog; otherwise the trial dialog is shown.
                 if (Mutual.PedeseticaBila())
                 {
-                    RenewalPromptDialog noScan = new RenewalPromptDialog(errors, String.Empty, _error_delegat().LabelConfig.NeedsRenewal);
-                    noScan.ShowDialog(_error_delegat());
+                    RenewalPromptDialog noScan = new RenewalPromptDialog(errors, String.Empty, GetCleanerForm().LabelConfig.NeedsRenewal);
+                    noScan.ShowDialog(GetCleanerForm());
 
                     switch (noScan.GetResponse())
                     {
                         case RenewalPromptDialog.Response.activate:
                         case RenewalPromptDialog.Response.expired:
                             {
-                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
-                                activate.SetOwner(_error_delegat());
-                                activate.ShowDialog(_error_delegat());
-                                _error_delegat().UndimWindow();
+                                PurchaseDialog activate = new PurchaseDialog(GetCleanerForm().LabelConfig.NeedsRenewal);
+                                activate.SetOwner(GetCleanerForm());
+                                activate.ShowDialog(GetCleanerForm());
+                                GetCleanerForm().UndimWindow();
 
                             }
                             break;
@@ -277,58 +277,58 @@ public sealed partial class MainStatusPanel : UserControl
                             {
                                 // Buy opens the purchase link and then still shows the purchase
                                 // dialog, as activate and expired do.
-                                Mutual.GotoWebConditional(_error_delegat().LabelConfig.BuyLink, false);
-                                PurchaseDialog activate = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
-                                activate.SetOwner(_error_delegat());
-                                activate.ShowDialog(_error_delegat());
-                                _error_delegat().UndimWindow();
+                                Mutual.GotoWebConditional(GetCleanerForm().LabelConfig.BuyLink, false);
+                                PurchaseDialog activate = new PurchaseDialog(GetCleanerForm().LabelConfig.NeedsRenewal);
+                                activate.SetOwner(GetCleanerForm());
+                                activate.ShowDialog(GetCleanerForm());
+                                GetCleanerForm().UndimWindow();
 
                                 break;
                             }
                         case RenewalPromptDialog.Response.cancel:
-                            _error_delegat().UndimWindow();
+                            GetCleanerForm().UndimWindow();
                             break;
                         default:
                             // An unlisted response throws into the catch below, which calls
                             // UndimWindow and ScanOrShowResults(false).
                             throw new ArgumentOutOfRangeException();
                     }
-                    _error_delegat().UndimWindow();
+                    GetCleanerForm().UndimWindow();
                 }
                 else
                 {
-                    TrialDialog activate = new TrialDialog(errors, _error_delegat().LabelConfig.NeedsRenewal);
-                    activate.ShowDialog(_error_delegat());
+                    TrialDialog activate = new TrialDialog(errors, GetCleanerForm().LabelConfig.NeedsRenewal);
+                    activate.ShowDialog(GetCleanerForm());
 
                     switch (activate.GetResponse())
                     {
                         case TrialDialog.Response.activate:
                         case TrialDialog.Response.expired:
                             {
-                                PurchaseDialog a = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
-                                a.SetOwner(_error_delegat());
-                                a.ShowDialog(_error_delegat());
+                                PurchaseDialog a = new PurchaseDialog(GetCleanerForm().LabelConfig.NeedsRenewal);
+                                a.SetOwner(GetCleanerForm());
+                                a.ShowDialog(GetCleanerForm());
 
-                                _error_delegat().UndimWindow();
+                                GetCleanerForm().UndimWindow();
                                 break;
                             }
                         case TrialDialog.Response.buy:
-                            Mutual.GotoWebConditional(_error_delegat().LabelConfig.BuyLink, false);
-                            PurchaseDialog activate1 = new PurchaseDialog(_error_delegat().LabelConfig.NeedsRenewal);
-                            activate1.SetOwner(_error_delegat());
-                            activate1.ShowDialog(_error_delegat());
+                            Mutual.GotoWebConditional(GetCleanerForm().LabelConfig.BuyLink, false);
+                            PurchaseDialog activate1 = new PurchaseDialog(GetCleanerForm().LabelConfig.NeedsRenewal);
+                            activate1.SetOwner(GetCleanerForm());
+                            activate1.ShowDialog(GetCleanerForm());
 
-                            _error_delegat().UndimWindow();
+                            GetCleanerForm().UndimWindow();
                             break;
 
                         // Only cont in the trial dialog starts ShowResults, and it passes true as the
                         // last argument where the registered path passes false.
                         case TrialDialog.Response.cont:
-                            _error_delegat().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), true);
-                            _error_delegat().UndimWindow();
+                            GetCleanerForm().ShowResults(BuildRegistryTree(), LoadFileErrorsModel(), CreateSysTempScanner(), CreateIeTmpFileScanner(), CreateSysLogScanner(), CreateSysMemoryDumpScanner(), CreateThumbCacheScanner(), CreateWinSearchScanner(), true);
+                            GetCleanerForm().UndimWindow();
                             break;
                         case TrialDialog.Response.cancel:
-                            _error_delegat().UndimWindow();
+                            GetCleanerForm().UndimWindow();
                             break;
                         default:
                             throw new ArgumentOutOfRangeException();
@@ -339,8 +339,8 @@ public sealed partial class MainStatusPanel : UserControl
             {
                 // Any failure in the prompt flow ends here, and the message goes only to the
                 // console.
-                _error_delegat().UndimWindow();
-                _error_delegat().ScanOrShowResults(false);
+                GetCleanerForm().UndimWindow();
+                GetCleanerForm().ScanOrShowResults(false);
                 Console.WriteLine(ex.Message);
             }
         }
@@ -351,7 +351,7 @@ public sealed partial class MainStatusPanel : UserControl
     /// ago, or anything throws. TimeSpan.Days truncates, so 6 days 23 hours gives 6 and keeps the
     /// data, while 7 days 1 hour gives 7.
     /// </summary>
-    private static bool WhereIsCheese()
+    private static bool NeedsRescan()
     {
         try
         {

@@ -16,12 +16,12 @@ public sealed partial class MainStatusPanel : UserControl
     {
         InitializeComponent();
 
-        starterMenu.Text = LocalizedStrings.bgp();
+        startScanButton.Text = LocalizedStrings.bgp();
         pedestLabel.Text = LocalizedStrings.biq();
-        klokancLabel.Text = LocalizedStrings.biu();
+        showResultsButton.Text = LocalizedStrings.biu();
         aboutLabel.Text = LocalizedStrings.bit();
         pedestLabel.Text = LocalizedStrings.biq();
-        badLogoLabel.Text = LocalizedStrings.bio();
+        scanDateLabel.Text = LocalizedStrings.bio();
         lastScanDateLabel.Text = LocalizedStrings.bip();
         errorCountLabel.Text = LocalizedStrings.biv();
         naslovLabel.Text = LocalizedStrings.bis();
@@ -30,71 +30,71 @@ public sealed partial class MainStatusPanel : UserControl
         linkLabel1.Text = LocalizedStrings.ayi();
         VersionLabel.Text = LocalizedStrings.biq();
 
-        // Culture-specific font sizes for starterMenu and klokancLabel. Any culture not listed
-        // keeps the designer sizes of 11 and 13 points, and family and charset 204 are the same in
-        // every case.
+        // Culture-specific font sizes for startScanButton and showResultsButton. Any culture not
+        // listed keeps the designer sizes of 11 and 13 points, and family and charset 204 are the
+        // same in every case.
         switch (Mutual.MyCultureInfo())
         {
             case "pl-PL":
-                starterMenu.Font = new Font(ResourceStrings.bri(2091618516), 10f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                startScanButton.Font = new Font(ResourceStrings.bri(2091618516), 10f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 break;
             case "de-DE":
             case "fr-FR":
-                starterMenu.Font = new Font(ResourceStrings.bri(2091618516), 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                startScanButton.Font = new Font(ResourceStrings.bri(2091618516), 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 break;
             case "it-IT":
-                starterMenu.Font = new Font(ResourceStrings.bri(2091618516), 7f, FontStyle.Bold, GraphicsUnit.Point, 204);
-                klokancLabel.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                startScanButton.Font = new Font(ResourceStrings.bri(2091618516), 7f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                showResultsButton.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 break;
             case "es-ES":
-                klokancLabel.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                showResultsButton.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 break;
             case "tr-TR":
-                klokancLabel.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
+                showResultsButton.Font = new Font(ResourceStrings.bri(2091618516), 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 break;
         }
     }
 
-    #region Klokan share panel
+    #region Cleaner form
 
     /// <summary>
     /// Every handler in this region calls through this field with no null check, so SetCleanerForm
     /// must run before the panel gets any mouse or click event.
     /// </summary>
-    private OwnerRecord m_error_delegat;
+    private OwnerRecord cleanerForm;
 
-    private OwnerRecord _error_delegat()
+    private OwnerRecord GetCleanerForm()
     {
-        return m_error_delegat;
+        return cleanerForm;
     }
     public void SetCleanerForm(OwnerRecord value)
     {
-        m_error_delegat = value;
+        cleanerForm = value;
     }
 
-    private void ErrorsView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void MainStatusPanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        _error_delegat().StartDrag(e);
+        GetCleanerForm().StartDrag(e);
     }
 
     private void MainStatusPanel_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        _error_delegat().HandleRegionClick(e);
+        GetCleanerForm().HandleRegionClick(e);
     }
 
     private void linkLabel1_LinkClicked(object sender, EventArgs e)
     {
-        _error_delegat().MainContextMenu.Show(linkLabel1);
+        GetCleanerForm().MainContextMenu.Show(linkLabel1);
     }
 
     private void StartScanPicture_Click(object sender, EventArgs e)
     {
-        _error_delegat().NewScan();
+        GetCleanerForm().NewScan();
     }
 
-    private void klokancLabel_Click(object sender, EventArgs e)
+    private void showResultsButton_Click(object sender, EventArgs e)
     {
-        _error_delegat().ScanOrShowResults(false);
+        GetCleanerForm().ScanOrShowResults(false);
     }
 
     #endregion
@@ -102,8 +102,8 @@ public sealed partial class MainStatusPanel : UserControl
     #region Lables
 
     /// <summary>
-    /// Menu runs once, on Load, so a label added after that keeps the position and size it was
-    /// given.
+    /// ScaleControls runs once, on Load, so a label added after that keeps the position and size it
+    /// was given.
     /// </summary>
     public void AddLabelControl(KryptonLabel label)
     {
@@ -112,16 +112,16 @@ public sealed partial class MainStatusPanel : UserControl
     }
 
     // Size 900;567
-    private void klokancLabel_Load(object sender, EventArgs e)
+    private void MainStatusPanel_Load(object sender, EventArgs e)
     {
-        Menu();
+        ScaleControls();
     }
 
     /// <summary>
     /// Scales each child's position and size by the LabelSetup factors, and the int cast truncates.
     /// With both factors 1.5, a control at 244,87 sized 122x32 becomes 366,130 sized 183x48.
     /// </summary>
-    private void Menu()
+    private void ScaleControls()
     {
         var prefs = new LabelSetup(Size);
 

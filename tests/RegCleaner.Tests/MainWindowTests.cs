@@ -61,7 +61,7 @@ public class MainWindowTests : IDisposable
         {
             var owner = new OwnerRecord();
             Assert.Equal("45", Shown(owner, "errorCountLabel"));
-            Assert.Equal(fileDate.ToShortDateString(), Shown(owner, "badLogoLabel"));
+            Assert.Equal(fileDate.ToShortDateString(), Shown(owner, "scanDateLabel"));
 
             // An unreadable registry summary is deleted and the file summary alone is shown.
             File.WriteAllText(Mutual.XmlRegistryErrorsPath, "not xml");
@@ -72,7 +72,7 @@ public class MainWindowTests : IDisposable
             Mutual.DeleteFileErrorsFile();
             Ui.Field<MainStatusPanel>(owner, "statusPanel").RefreshErrorCounts();
             Assert.Equal("biv", Shown(owner, "errorCountLabel"));
-            Assert.Equal("bix", Shown(owner, "badLogoLabel"));
+            Assert.Equal("bix", Shown(owner, "scanDateLabel"));
         });
     }
 
@@ -137,7 +137,7 @@ public class MainWindowTests : IDisposable
         Ui.Run(() =>
         {
             var owner = new OwnerRecord();
-            var start = Ui.Field<CancelLink>(Ui.Field<MainStatusPanel>(owner, "statusPanel"), "starterMenu");
+            var start = Ui.Field<CancelLink>(Ui.Field<MainStatusPanel>(owner, "statusPanel"), "startScanButton");
             Ui.Call(start, "OnClick", EventArgs.Empty);
             Assert.Equal("2", Ui.Field<Label>(owner, "totalLabel").Text);
 
