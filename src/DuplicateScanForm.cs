@@ -40,8 +40,7 @@ private DsDuplicates dsDuplicates = null;
 private IContainer components = null;
 
 public DsDuplicates GetResults(){
-var value = results;
-return (value);}
+return results;}
 
 void SetResults(DsDuplicates dsDuplicates){
 this.results = dsDuplicates;}
@@ -171,7 +170,7 @@ this.kryptonLabelCurrentItem.TabIndex = 10;
 this.kryptonLabelCurrentItem.Values.Text = ResourceStrings.bri(2091624021);
 this.AutoScaleDimensions = new SizeF(6F, 13F);
 this.AutoScaleMode = AutoScaleMode.Font;
-this.BackgroundImage = (Image)ImageResources.lq();
+this.BackgroundImage = ImageResources.lq();
 this.BackgroundImageLayout = ImageLayout.Stretch;
 this.ClientSize = new Size(380, 190);
 this.Controls.Add(this.kryptonLabelCurrentItem);

@@ -355,22 +355,13 @@ public sealed partial class MainStatusPanel : UserControl
     {
         try
         {
-            bool testFailed = false;
-
             if (BuildRegistryTree() == null)
             {
                 return true;
             }
 
             var dataFile = new FileInfo(Mutual.XmlRegistryErrorsDataPath);
-            var now = DateTime.Now;
-
-            testFailed = (now.Subtract(dataFile.LastWriteTime).Days >= 7);
-
-            if (testFailed)
-                return true;
-
-            return false;
+            return DateTime.Now.Subtract(dataFile.LastWriteTime).Days >= 7;
         }
         catch
         {
@@ -393,9 +384,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new ExplorerThumbCacheScanner();
@@ -420,9 +409,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new WinSearchScanner();
@@ -447,9 +434,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new SysLogScanner();
@@ -474,9 +459,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new SysMemoryDumpScanner();
@@ -501,9 +484,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new IeTmpInternetFileScanner();
@@ -528,9 +509,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             var x = new SysTempScanner();
@@ -558,9 +537,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             return data.Tables[0];
@@ -585,9 +562,7 @@ public sealed partial class MainStatusPanel : UserControl
                 data.ReadXml(reader);
             }
 
-            var dataTest = data.Tables.Count == 1;
-
-            if (!dataTest)
+            if (data.Tables.Count != 1)
                 return null;
 
             return new CleanerScanner(data.Tables[0]);

@@ -22,7 +22,7 @@ this.Text = LocalizedStrings.bgt();
 // One culture builds the note by concatenation. All others put the company name into the localized
 // format string.
 if (ResourceStrings.bri(2091635058) == Setup.Mutual.MyCultureInfo())
-kryptonLabelNote.Text = string.Format(Setup.LabelSetup.CompanyNameNoSpace) + ResourceStrings.bri(2091634957);
+kryptonLabelNote.Text = Setup.LabelSetup.CompanyNameNoSpace + ResourceStrings.bri(2091634957);
 else
 kryptonLabelNote.Text = string.Format(LocalizedStrings.bgv(),Setup.LabelSetup.CompanyNameNoSpace  );
 }
@@ -42,8 +42,7 @@ this.DialogResult = DialogResult.OK;
 bool CheckDuplicates(string itemText){
 foreach (KryptonListItem item in itemList.Items) {
 // Entries that differ only in letter case count as duplicates.
-bool result = item.GetShortText().Equals(itemText, StringComparison.InvariantCultureIgnoreCase);
-if (result)
+if (item.GetShortText().Equals(itemText, StringComparison.InvariantCultureIgnoreCase))
 return (true);}
 return (false);}
 

@@ -13,9 +13,7 @@ public sealed class ObjectSequence
     }
     public ObjectSequence(object v)
     {
-        var x = v;
-
-        stack = new[] { x };
+        stack = new[] { v };
     }
     public ObjectSequence(object[] v)
     {
@@ -41,8 +39,7 @@ public sealed class ObjectSequence
     /// <returns><see cref="stack"/> object.</returns>
     public object[] ToArray()
     {
-        var x = stack;
-        return x;
+        return stack;
     }
     /// <summary>
     /// Peeks last object of stack.
@@ -84,8 +81,7 @@ public sealed class ObjectSequence
         {
             first = null;
         }
-        object r = first;
-        return r;
+        return first;
     }
     /// <summary>
     /// Determines whether the stack is empty.
@@ -94,7 +90,6 @@ public sealed class ObjectSequence
     /// </returns>
     public bool IsEmpty()
     {
-        bool r = stack.Length == 0;
-        return r;
+        return stack.Length == 0;
     }
 }

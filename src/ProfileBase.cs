@@ -21,26 +21,21 @@ public List<string> Tags = new List<string>();
 public OptionSet Options = new OptionSet();
 
 public OwnerRecord GetOwner(){
-var value = owner;
-return value;}
+return owner;}
 
 public void SetOwner(OwnerRecord owner){ this.owner = owner;}
 
 public string GetExclusionList(){
-var value = exclusionList;
-return value;}
+return exclusionList;}
 
 public void SetExclusionList(string exclusionList){ this.exclusionList = exclusionList;}
 
 public bool GetScanRemovableMedia(){
-var value = scanRemovableMedia;
-return value;}
+return scanRemovableMedia;}
 
 public void SetScanRemovableMedia(bool scanRemovableMedia){ this.scanRemovableMedia = scanRemovableMedia;}
 public override string ToString()
 {
-// Clone on a string returns the same instance, so this equals ProfileName().
-string name = (string) ProfileName().Clone();
-return (name);
+return ProfileName();
 }
 }

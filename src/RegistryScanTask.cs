@@ -14,17 +14,13 @@ using Setup;
     {
         private KeyHandler keyHandler;
         private EntryMatcher entryMatcher;
-        [System.Runtime.CompilerServices.SpecialName]
         public override string ProfileName()
         {
-            string name = LocalizedStrings.GetRegistryScanName();
-            return name;
+            return LocalizedStrings.GetRegistryScanName();
         }
-        [System.Runtime.CompilerServices.SpecialName]
         public override string ProfileTitle()
         {
-            string title = ResourceStrings.GetString(2091622160);
-            return title;
+            return ResourceStrings.GetString(2091622160);
         }
         /// <summary>
         /// Runs the folder pass before the path pass, reporting progress before each. A

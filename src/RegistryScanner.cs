@@ -286,7 +286,6 @@ public sealed class RegistryScanner : ProfileBase
         }
 
         regKey.Close();
-        return;
     }
 
     /// <summary>

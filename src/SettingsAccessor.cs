@@ -164,8 +164,7 @@ using Setup;
         /// </summary>
         public static bool GetStartupEnt()
         {
-            bool enabled = true;
-            return enabled;
+            return true;
         }
         public static void SetStartupEnt(bool value)
         {
@@ -178,8 +177,7 @@ using Setup;
         /// </summary>
         public static bool GetMru()
         {
-            bool enabled = true;
-            return enabled;
+            return true;
         }
         public static void SetMru(bool value)
         {
@@ -403,12 +401,10 @@ using Setup;
         /// </summary>
         public static int CountTreeNodes(TreeModel model)
         {
-            OptionSet node = null;
             int total = 0;
             foreach (OptionSet current in model.GetRoots())
             {
-                node = current;
-                total += node.GetEntries().Count;
+                total += current.GetEntries().Count;
             }
             return total;
         }
@@ -426,8 +422,7 @@ using Setup;
             int thumbCount = thumbScanner != null ? thumbScanner.Count : 0;
             int searchCount = searchScanner != null ? searchScanner.Count : 0;
             // For example, registry 12, temp 30 and the rest null or empty give 42.
-            int total = syscount + tempCount + inetCount + logCount + dumpCount + thumbCount + searchCount;
-            return total;
+            return syscount + tempCount + inetCount + logCount + dumpCount + thumbCount + searchCount;
         }
         /// <summary>
         /// Sorts each row's size into one of three totals by the string in its type column, then
