@@ -410,19 +410,19 @@ using Setup;
         }
         /// <summary>
         /// Any scanner may be null, for example one that was never run, and it then adds 0 to the
-        /// total. The registry scanner is read through GetCount(), the others through Count.
+        /// total. The file model is read through GetCount(), the others through Count.
         /// </summary>
-        public static int CountScannerResults(CleanerScanner registryScanner, SysTempScanner tempScanner, IeTmpInternetFileScanner internetScanner, SysLogScanner logScanner, SysMemoryDumpScanner dumpScanner, ExplorerThumbCacheScanner thumbScanner, WinSearchScanner searchScanner)
+        public static int CountScannerResults(CleanerScanner fileModel, SysTempScanner tempScanner, IeTmpInternetFileScanner internetScanner, SysLogScanner logScanner, SysMemoryDumpScanner dumpScanner, ExplorerThumbCacheScanner thumbScanner, WinSearchScanner searchScanner)
         {
-            int syscount = registryScanner != null ? registryScanner.GetCount() : 0;
+            int fileCount = fileModel != null ? fileModel.GetCount() : 0;
             int tempCount = tempScanner != null ? tempScanner.Count : 0;
             int inetCount = internetScanner != null ? internetScanner.Count : 0;
             int logCount = logScanner != null ? logScanner.Count : 0;
             int dumpCount = dumpScanner != null ? dumpScanner.Count : 0;
             int thumbCount = thumbScanner != null ? thumbScanner.Count : 0;
             int searchCount = searchScanner != null ? searchScanner.Count : 0;
-            // For example, registry 12, temp 30 and the rest null or empty give 42.
-            return syscount + tempCount + inetCount + logCount + dumpCount + thumbCount + searchCount;
+            // For example, file model 12, temp 30 and the rest null or empty give 42.
+            return fileCount + tempCount + inetCount + logCount + dumpCount + thumbCount + searchCount;
         }
         /// <summary>
         /// Sorts each row's size into one of three totals by the string in its type column, then
