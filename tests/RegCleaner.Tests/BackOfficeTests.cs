@@ -9,7 +9,7 @@ using Setup;
 using Xunit;
 
 /// <summary>
-/// Issue 3: licence checks, label configuration and trial marks against the back-office stand-in
+/// Licence checks, label configuration and trial marks against the back-office stand-in
 /// (stubs/BackOffice, expected on 127.0.0.1:8091), and the Mutual rules the scans rest on.
 /// </summary>
 public class BackOfficeTests

@@ -10,7 +10,7 @@ using Setup;
 using Xunit;
 
 /// <summary>
-/// Issue 5: the main window's status panel, its registry scan and the start button.
+/// The main window's status panel, its registry scan and the start button.
 /// </summary>
 public class MainWindowTests : IDisposable
 {

@@ -6,7 +6,7 @@ using Setup;
 using Xunit;
 
 /// <summary>
-/// Issue 4: the saved results rebuild into the result model and its counts.
+/// The saved results rebuild into the result model and its counts.
 /// </summary>
 public class ResultModelTests : IDisposable
 {
